@@ -20,13 +20,10 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
-    using the_legend_continues;
-    using the_legend_continues.Models;
     
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class _Page_Views_Shared_Grid_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.Shared.GridModel> {
+    public class _Page_Views_Shared_Grid_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Shared.GridModel> {
         public _Page_Views_Shared_Grid_cshtml() {
         }
         protected global_asax ApplicationInstance {
@@ -39,13 +36,13 @@ WriteLiteral("<!-- Table -->\r\n");
 
             
             #line 5 "..\..\..\Views\Shared\Grid.cshtml"
- if (HC.Web.Common.SessionObjects.RecordsPerPage == 0)
+ if (BRARENEX.Web.Common.SessionObjects.RecordsPerPage == 0)
 {
-    HC.Web.Common.SessionObjects.RecordsPerPage = 20;
+    BRARENEX.Web.Common.SessionObjects.RecordsPerPage = 20;
 }
          System.Collections.ArrayList Recs = new System.Collections.ArrayList() { 10, 20, 30, 50, 100 };
 int CurPge = this.Model.Pages.CurPage;
-int RecsPerPage = HC.Web.Common.SessionObjects.RecordsPerPage;
+int RecsPerPage = BRARENEX.Web.Common.SessionObjects.RecordsPerPage;
 int RecFrom = ((CurPge - 1) * RecsPerPage) + 1;
 int TotalRecs = this.Model.Pages.TotalRecords;
 
@@ -55,13 +52,13 @@ if (this.Model.Data != null && this.Model.Data.Count != 0)
     if (this.Model.Buttons != null && this.Model.Data.Count > 0)
     {
         var recordType = this.Model.Data.First().GetType();
-        Dictionary<string, DynamicExpresso.Lambda> dynamicExpressions = HC.Web.Common.DynamicExpressionEvaluator.GetDynamicMethods(recordType, this.Model);
+        Dictionary<string, DynamicExpresso.Lambda> dynamicExpressions = BRARENEX.Web.Common.DynamicExpressionEvaluator.GetDynamicMethods(recordType, this.Model);
         dynamicData.dynamicExpressoMethods = dynamicExpressions;
     }
     if (this.Model.Data != null && this.Model.Data.Count > 0)
     {
         var disableRowType = this.Model.Data.First().GetType();
-        Dictionary<string, DynamicExpresso.Lambda> disableRowExpressions = HC.Web.Common.DynamicExpressionEvaluator.GetDisableRowMethods(disableRowType, this.Model);
+        Dictionary<string, DynamicExpresso.Lambda> disableRowExpressions = BRARENEX.Web.Common.DynamicExpressionEvaluator.GetDisableRowMethods(disableRowType, this.Model);
         dynamicData.DisableRow = disableRowExpressions;
     }
 }
@@ -115,7 +112,7 @@ WriteLiteral("                                ");
 
             
             #line 36 "..\..\..\Views\Shared\Grid.cshtml"
-                                 Write(TotalRecs <= HC.Web.Common.SessionObjects.RecordsPerPage ? TotalRecs : HC.Web.Common.SessionObjects.RecordsPerPage);
+                                 Write(TotalRecs <= BRARENEX.Web.Common.SessionObjects.RecordsPerPage ? TotalRecs : BRARENEX.Web.Common.SessionObjects.RecordsPerPage);
 
             
             #line default
@@ -151,7 +148,7 @@ WriteLiteral("                            ");
 
             
             #line 43 "..\..\..\Views\Shared\Grid.cshtml"
-                       Write(HC.Web.Common.Localizer.T(Html, "Templates", "Showupto"));
+                       Write(BRARENEX.Web.Common.Localizer.T(Html, "Templates", "Showupto"));
 
             
             #line default
@@ -162,7 +159,7 @@ WriteLiteral(":\r\n                        </li>\r\n");
             #line 45 "..\..\..\Views\Shared\Grid.cshtml"
                          foreach (int item in Recs)
                         {
-                            if (HC.Web.Common.SessionObjects.RecordsPerPage == item)
+                            if (BRARENEX.Web.Common.SessionObjects.RecordsPerPage == item)
                             {
 
 WriteLiteral("                                <li");
@@ -300,7 +297,7 @@ if (string.IsNullOrEmpty(this.Model.CurSortOrder))
 }
 if (this.Model.Pages == null)
 {
-    this.Model.Pages = new HC.Web.Models.Shared.GridPages();
+    this.Model.Pages = new BRARENEX.Web.Models.Shared.GridPages();
 }
 GridUrl = this.Model.PostbackUrl + "&SortBy=" + this.Model.CurSortField + "&SortOrder=" + this.Model.CurSortOrder;
 
@@ -480,7 +477,7 @@ WriteLiteral("                        ");
 
             
             #line 116 "..\..\..\Views\Shared\Grid.cshtml"
-                   Write(HC.Web.Common.Localizer.T(Html, "Templates", "Actions"));
+                   Write(BRARENEX.Web.Common.Localizer.T(Html, "Templates", "Actions"));
 
             
             #line default
@@ -561,7 +558,7 @@ WriteLiteral(" data-recperpage=\"");
 
             
             #line 130 "..\..\..\Views\Shared\Grid.cshtml"
-                                                                                                                                                                                                                                Write(HC.Web.Common.SessionObjects.RecordsPerPage);
+                                                                                                                                                                                                                                Write(BRARENEX.Web.Common.SessionObjects.RecordsPerPage);
 
             
             #line default
@@ -572,7 +569,7 @@ WriteLiteral(" data-alreadyloaded=\"");
 
             
             #line 130 "..\..\..\Views\Shared\Grid.cshtml"
-                                                                                                                                                                                                                                                                                                           Write(HC.Web.Common.SessionObjects.RecordsPerPage);
+                                                                                                                                                                                                                                                                                                           Write(BRARENEX.Web.Common.SessionObjects.RecordsPerPage);
 
             
             #line default

@@ -13,11 +13,9 @@
         using System.Web.Mvc;
         using System.Web.Mvc.Ajax;
         using System.Web.Mvc.Html;
-        using System.Web.Optimization;
         using System.Web.WebPages;
         using BRARENEX.Web;
         using BRARENEX.Web.Models.Shared;
-        using BRARENEX.Web.Models.Support;
         
         
         #line 2 "..\..\Modules\Core\Views\SystemServices\Index.cshtml"

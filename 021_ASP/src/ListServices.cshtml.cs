@@ -13,7 +13,6 @@
         using System.Web.Mvc;
         using System.Web.Mvc.Ajax;
         using System.Web.Mvc.Html;
-        using System.Web.Optimization;
         using System.Web.WebPages;
         using BRARENEX.Web;
         using BRARENEX.Web.Models.ServerInfo;
@@ -79,7 +78,7 @@ Write(Html.Partial(_gridName, new GridModel()
             new GridColumns(){DisplayName=Localizer.T(this.Html,"system-services","ServiceStatus"),ColName = "ServiceStatus"}
         },
         Data=new List<object>(Model.SystemServices),
-        PostbackUrl = Url.Action("ListServices", "SystemServices"),
+        PostbackUrl = Url.Action("ListServices", "SystemServices", new { serverIp = Model.ServerIp }),
         NoRecordMessage=Localizer.T(this.Html,"system-services","NoRecordFound"),
         Pages=new GridPages(),
         Buttons= new List<ButtonModel>()

@@ -59,6 +59,34 @@ namespace BRARENEX.Web.Common
             return ownerId == me || (IsReseller && data.Users.Any(u => u.UserId == ownerId && u.OwnerId == me));
         }
 
+        /// <summary>The signed-in user's owner (none for the host admin).</summary>
+        public static User Owner
+        {
+            get { User user = LoginedUser; return user == null ? null : DataStore.Read(d => d.Users.FirstOrDefault(u => u.UserId == user.OwnerId)); }
+        }
+
+        /// <summary>Whether the signed-in user bills its customers, and its currency.</summary>
+        public static bool UserBillingEnabled
+        {
+            get { User user = LoginedUser; return user != null && user.BillingEnabled; }
+        }
+
+        public static string BillingCurrencySymbol
+        {
+            get { User user = LoginedUser; return user == null ? "" : user.CurrencySymbol; }
+        }
+
+        /// <summary>Whether the signed-in user's owner bills it, and the owner's currency.</summary>
+        public static bool OwnerBillingEnabled
+        {
+            get { User owner = Owner; return owner != null && owner.BillingEnabled; }
+        }
+
+        public static string OwnerBillingCurrencySymbol
+        {
+            get { User owner = Owner; return owner == null ? "" : owner.CurrencySymbol; }
+        }
+
         public static int RecordsPerPage
         {
             get { return (int?)HttpContext.Current.Session["RecordsPerPage"] ?? 0; }

@@ -19,6 +19,9 @@ namespace BRARENEX.Web.DAL
         public string Role { get; set; }
         /// <summary>The user who owns this one: the host admin for resellers, a reseller for its clients; 0 for the host admin.</summary>
         public int OwnerId { get; set; }
+        /// <summary>Whether this user bills its own customers, and in which currency.</summary>
+        public bool BillingEnabled { get; set; }
+        public string CurrencySymbol { get; set; }
     }
 
     /// <summary>A server that the panel manages.</summary>

@@ -36,7 +36,7 @@ namespace BRARENEX.Web.Tests
             }
             int port = FreePort();
             BaseUrl = "http://127.0.0.1:" + port + "/";
-            panel = Process.Start(new ProcessStartInfo("setsid", "\"" + Path.Combine(repo, "start.sh") + "\" \"" + Root + "\" " + port)
+            panel = Process.Start(new ProcessStartInfo("bash", "\"" + Path.Combine(repo, "start.sh") + "\" \"" + Root + "\" " + port)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -96,7 +96,7 @@ namespace BRARENEX.Web.Tests
 
         public void Dispose()
         {
-            Process.Start("kill", "-TERM -" + panel.Id).WaitForExit();
+            Process.Start("kill", "-TERM " + panel.Id).WaitForExit();
             panel.WaitForExit(10000);
             Directory.Delete(Root, true);
         }

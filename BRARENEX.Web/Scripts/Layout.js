@@ -27,13 +27,28 @@ var Layout = {
         $("#MainContent").load(url, function () { Layout.Loading(false); });
     },
 
-    // Fills an AsyncCombobox select from its data-url: [{ Value, Text }].
-    FillCombobox: function (select) {
+    // Fills an AsyncCombobox select from its data-url: [{ Value, Text }]; onComplete runs once the options are in.
+    FillCombobox: function (select, onComplete) {
         $.getJSON(select.data("url"), function (items) {
             $.each(items, function (i, item) {
                 select.append($("<option>").val(item.Value).text(item.Text));
             });
+            if (!items.length && select.data("norecord")) select.find("option").first().text(select.data("norecord"));
             if (select.data("selvalue") !== "") select.val(String(select.data("selvalue")));
+            if (onComplete) onComplete();
+        });
+    },
+
+    // Reloads a part of the page from the page's own URL.
+    RefreshWidget: function (selector) {
+        $(selector).load(location.href + " " + selector + " > *");
+    },
+
+    // Fills each #StatsDiv from its data-url (with its data-serverrole), as HTML.
+    LoadStats: function () {
+        $("#StatsDiv[data-url]").each(function () {
+            var div = $(this), role = div.data("serverrole");
+            div.load(div.data("url") + (role ? (div.data("url").indexOf("?") < 0 ? "?" : "&") + "serverRole=" + role : ""));
         });
     },
 
@@ -45,3 +60,5 @@ var Layout = {
         $("#ModelDialog").modal("hide");
     }
 };
+
+$(Layout.LoadStats);

@@ -10,7 +10,7 @@ namespace BRARENEX.Web.Models.Shared
         public List<ButtonModel> Buttons { get; set; }
     }
 
-    /// <summary>A select whose options come from Url (JSON of Value/Text pairs).</summary>
+    /// <summary>A select whose options come from Url (JSON of Value/Text pairs); OnComplete runs once they are in.</summary>
     public class AsyncComboboxModel
     {
         public string Id { get; set; }
@@ -20,5 +20,11 @@ namespace BRARENEX.Web.Models.Shared
         public string DefaultText { get; set; }
         public string OnChange { get; set; }
         public bool IsDisabled { get; set; }
+        public string OnComplete { get; set; }
+        public string CssClass { get; set; }
+        /// <summary>The text shown when Url gives no items.</summary>
+        public string NoRecordFound { get; set; }
+        /// <summary>The id of a combobox that this one depends on (empty: none).</summary>
+        public string ParentId { get; set; }
     }
 }

@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using System.Web.Mvc;
 using System.Web.Mvc.Ajax;
 using System.Web.Mvc.Html;
-using HC.Web.Common;
-using HC.Web.Models.Dns;
+using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.Dns;
 
 namespace ASP
 {
@@ -74,9 +74,7 @@ namespace ASP
                 WriteLiteral("    <div class=\"hr-line-dashed\"></div>\r\n");
                 WriteLiteral("    <div class=\"form-group\">\r\n        <div class=\"col-sm-8 col-sm-offset-4\">\r\n");
                 WriteLiteral("            <button type=\"submit\" class=\"btn btn-primary\"><i class=\"fa fa-floppy-o\"></i> &nbsp;");
-                // The resource group name here ends with a space, unlike the other calls on this
-                // form.
-                Write(Localizer.T(Html, "reseller-dns ", "Save"));
+                Write(Localizer.T(Html, "reseller-dns", "Save"));
                 WriteLiteral("</button>\r\n");
                 WriteLiteral("            <button type=\"button\" class=\"btn btn-white\" onclick=\" Layout.CloseModelDialog(); \"><i class=\"fa fa-ban\"></i> &nbsp;");
                 Write(Localizer.T(Html, "reseller-dns", "Cancel"));

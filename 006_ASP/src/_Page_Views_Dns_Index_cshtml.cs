@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Web.Mvc;
 using System.Web.Mvc.Html;
-using HC.Web.Common;
-using HC.Web.Models.Shared;
+using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.Shared;
 
 namespace ASP
 {

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
 using System.Web.Mvc.Html;
-using HC.Web.Common;
-using HC.Web.Models.Dns;
-using HC.Web.Models.Shared;
+using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.Dns;
+using BRARENEX.Web.Models.Shared;
 
 namespace ASP
 {

@@ -14,6 +14,12 @@ namespace BRARENEX.Web.Controllers
             return Json(new { Status = ok ? 1 : 0, ErrorDescription = description }, JsonRequestBehavior.AllowGet);
         }
 
+        /// <summary>The answer of a row command that the scripts read as { IsSuccess, ErrorDescription } (the message in both cases).</summary>
+        protected JsonResult Outcome(bool ok, string description)
+        {
+            return Json(new { IsSuccess = ok, ErrorDescription = description });
+        }
+
         /// <summary>Runs a command and answers its status; a failure's message is the answer.</summary>
         protected JsonResult Command(Action command, string done)
         {

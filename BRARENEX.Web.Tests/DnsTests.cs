@@ -1,4 +1,7 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Http;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -72,6 +75,38 @@ namespace BRARENEX.Web.Tests
             Assert.False((bool)PanelFixture.Post(panel.SignIn("reseller"), "Dns/DeleteDnsZone", "dnsZoneId=4")["IsSuccess"]);
             Assert.Equal(2, panel.Data("panel.json")["DnsZones"].Count(z => (int)z["DnsZoneId"] == 3 || (int)z["DnsZoneId"] == 4));
             Assert.Contains("rita-hosting.example", panel.Data("servers.json").First(s => (string)s["ServerIp"] == "192.0.2.10")["DnsZones"].Values<string>());
+        }
+
+        /// <summary>Posts the name servers form with the token of the form as the reseller last opened it; the script answer.</summary>
+        private static string SetResellerDns(HttpClient client, params string[] fields)
+        {
+            string token = Regex.Match(PanelFixture.Get(client, "Dns/AddResellerDns"), "__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]*)\"").Groups[1].Value;
+            var form = fields.Select(f => f.Split('=')).Select(p => new KeyValuePair<string, string>(p[0], p[1])).Concat(new[] { new KeyValuePair<string, string>("__RequestVerificationToken", token) });
+            return client.PostAsync("Dns/SetResellerDns", new FormUrlEncodedContent(form)).Result.Content.ReadAsStringAsync().Result;
+        }
+
+        [Fact]
+        public void ResellerNameServersAreStoredShownAgainAndRemovedWhenUnticked()
+        {
+            var reseller = panel.SignIn("reseller");
+            Assert.StartsWith("Layout.ShowMainStatusMsg(1,", SetResellerDns(reseller, "IsResellerEnable=true", "PNameServer=ns1.rita.example", "SNameServer=ns2.rita.example", "NameServer3=ns3.rita.example", "NameServer4=", "EmailAddress=admin.rita.example"));
+            string form = PanelFixture.Get(reseller, "Dns/AddResellerDns");
+            Assert.Contains("value=\"ns3.rita.example\"", form);
+            Assert.Matches("<input checked=\"checked\"[^>]*id=\"IsResellerEnable\"", form);
+            Assert.Equal("ns1.rita.example", (string)panel.Data("panel.json")["ResellerDns"].Single(r => (int)r["OwnerId"] == 2)["PNameServer"]);
+
+            Assert.StartsWith("Layout.ShowMainStatusMsg(1,", SetResellerDns(reseller, "IsResellerEnable=false", "PNameServer=ns1.rita.example"));
+            Assert.Empty(panel.Data("panel.json")["ResellerDns"]);
+            Assert.Contains("id=\"ResellerDnsId\" name=\"ResellerDnsId\" type=\"hidden\" value=\"0\"", PanelFixture.Get(reseller, "Dns/AddResellerDns"));
+        }
+
+        [Fact]
+        public void NameServersWithoutAPrimaryAreRefusedAndOnlyResellersSetThem()
+        {
+            var reseller = panel.SignIn("reseller");
+            Assert.StartsWith("Layout.ShowMainStatusMsg(0,", SetResellerDns(reseller, "IsResellerEnable=true", "PNameServer=", "SNameServer=ns2.rita.example", "EmailAddress=admin.rita.example"));
+            Assert.Empty(panel.Data("panel.json")["ResellerDns"]);
+            Assert.Equal(HttpStatusCode.Forbidden, panel.SignIn("client").GetAsync("Dns/AddResellerDns").Result.StatusCode);
         }
     }
 }

@@ -1,6 +1,6 @@
 namespace ASP {
-    using HC.Web.Common;
-    using HC.Web.Models.Shared;
+    using BRARENEX.Web.Common;
+    using BRARENEX.Web.Models.Shared;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -9,7 +9,7 @@ namespace ASP {
     using System.Web.Mvc.Html;
     
     
-    public class _Page_Views_SkypeOrganizations_ListOrganizations_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.Skype.SkypeOrganizationsModel> {
+    public class _Page_Views_SkypeOrganizations_ListOrganizations_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Skype.SkypeOrganizationsModel> {
 
         protected global_asax ApplicationInstance {
             get {
@@ -61,8 +61,8 @@ namespace ASP {
                 columns.Add(new GridColumns() { DisplayName = Html.T("list-skypeorganizations", "Owner"), ColName = "OwnerName" });
             }
             columns.Add(new GridColumns() { DisplayName = Html.T("list-skypeorganizations", "Provider"), ColName = "DisplayProviders", ColumnType = ColumnTypes.UI, ColClass = "provider-td" });
-            columns.Add(new GridColumns() { DisplayName = Html.T("list-skypeorganizations", "TotalSkypeUsers"), ColName = "TotalSkypeUsers", ColClass = HC.Web.Common.Enums.TextAlign.Right });
-            columns.Add(new GridColumns() { DisplayName = Html.T("list-skypeorganizations", "TotalSIPDomains"), ColName = "TotalSIPDomains", ColClass = HC.Web.Common.Enums.TextAlign.Right });
+            columns.Add(new GridColumns() { DisplayName = Html.T("list-skypeorganizations", "TotalSkypeUsers"), ColName = "TotalSkypeUsers", ColClass = BRARENEX.Web.Common.Enums.TextAlign.Right });
+            columns.Add(new GridColumns() { DisplayName = Html.T("list-skypeorganizations", "TotalSIPDomains"), ColName = "TotalSIPDomains", ColClass = BRARENEX.Web.Common.Enums.TextAlign.Right });
             
             // The server column is added last and only for hosts, so column positions differ
             // between roles.

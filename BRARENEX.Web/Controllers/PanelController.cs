@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Web;
 using System.Web.Mvc;
 using BRARENEX.Web.Common;
 
@@ -18,6 +19,13 @@ namespace BRARENEX.Web.Controllers
         protected JsonResult Outcome(bool ok, string description)
         {
             return Json(new { IsSuccess = ok, ErrorDescription = description });
+        }
+
+        /// <summary>The answer of a form whose page reads none: a script that shows the status and, on success, closes the dialog.</summary>
+        protected JavaScriptResult StatusScript(bool ok, string description)
+        {
+            return JavaScript("Layout.ShowMainStatusMsg(" + (ok ? 1 : 0) + ", \"" + HttpUtility.JavaScriptStringEncode(description) + "\");"
+                + (ok ? " Layout.CloseModelDialog();" : ""));
         }
 
         /// <summary>Runs a command and answers its status; a failure's message is the answer.</summary>

@@ -2,15 +2,18 @@
 var Grid = {
     Tapped: false,
 
-    // The grid's postback URL, with extra query values.
+    // The grid's postback URL, with the last search's values and extra query values.
     Url: function (container, extra) {
         var url = container.find("#HdnGridDiv").data("uri") || container.find("#hdnPostBackUrl").val();
-        return extra ? url + "&" + extra : url;
+        var search = container.data("search");
+        return url + (search ? "&" + search : "") + (extra ? "&" + extra : "");
     },
 
-    Reload: function (container, extra) {
+    // Reloads the grid; a search (the search form's values) stays for its later pages and reloads.
+    Reload: function (container, search) {
+        if (search !== undefined) container.data("search", search);
         Layout.Loading(true);
-        $.get(Grid.Url(container, extra), function (html) {
+        $.get(Grid.Url(container), function (html) {
             container.html(html);
             Layout.Loading(false);
         });
@@ -44,5 +47,18 @@ var Grid = {
     // The values of the row that holds a row button, from its data- attributes.
     RowData: function (sender) {
         return $(sender).closest("tr").data();
+    },
+
+    // Asks to confirm, posts a row's delete command and shows its status; on success the row goes and the stats reload.
+    DeleteRow: function (sender, url, values, name) {
+        if (!confirm("Delete " + name + "?")) return;
+        Layout.Loading(true);
+        $.post(AppRoot + url, values, function (data) {
+            Layout.Loading(false);
+            Layout.ShowMainStatusMsg(data.IsSuccess ? 1 : 0, data.ErrorDescription);
+            if (!data.IsSuccess) return;
+            $(sender).closest("tr").remove();
+            Layout.LoadStats();
+        });
     }
 };

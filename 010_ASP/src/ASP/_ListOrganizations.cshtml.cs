@@ -5,10 +5,10 @@ namespace ASP
     using System.Linq;
     using System.Web.Mvc;
     using System.Web.Mvc.Html;
-    using HC.Web.Common;
-    using HC.Web.Common.Enums;
-    using HC.Web.Models.Organizations;
-    using HC.Web.Models.Shared;
+    using BRARENEX.Web.Common;
+    using BRARENEX.Web.Common.Enums;
+    using BRARENEX.Web.Models.Organizations;
+    using BRARENEX.Web.Models.Shared;
     
     public class _Page_Views_Organizations_ListOrganizations_cshtml : System.Web.Mvc.WebViewPage<OrganizationsModel>
     {
@@ -142,7 +142,7 @@ namespace ASP
 
     // Provider is a custom column, so the grid partial renders it with its own markup instead of
     // plain text.
-    gridcols.Add(new GridColumns() { DisplayName = Localizer.T(Html, "list-organizations", "Provider"), ColName = "DisplayProviders", ColumnType = HC.Web.Models.Shared.ColumnTypes.Custom, ColClass = "provider-td" });
+    gridcols.Add(new GridColumns() { DisplayName = Localizer.T(Html, "list-organizations", "Provider"), ColName = "DisplayProviders", ColumnType = BRARENEX.Web.Models.Shared.ColumnTypes.Custom, ColClass = "provider-td" });
   
 	gridcols.Add(new GridColumns() { DisplayName = Localizer.T(Html, "list-organizations", "TotalMailboxes"), ColName = "TotalMailboxes", ColClass = TextAlign.Right, ColWidth = "15%" });
 
@@ -192,9 +192,9 @@ namespace ASP
     using System.Collections.Generic;
     using System.Web.Mvc;
     using System.Web.Mvc.Html;
-    using HC.Web.Common;
-    using HC.Web.Common.Enums;
-    using HC.Web.Models.Shared;
+    using BRARENEX.Web.Common;
+    using BRARENEX.Web.Common.Enums;
+    using BRARENEX.Web.Models.Shared;
     
     public class _Page_Views_Organizations_Index_cshtml : System.Web.Mvc.WebViewPage<TemplateModel>
     {

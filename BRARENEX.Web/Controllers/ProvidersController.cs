@@ -1,0 +1,23 @@
+using System;
+using System.Linq;
+using System.Web.Mvc;
+using BRARENEX.Web.DAL;
+
+namespace BRARENEX.Web.Controllers
+{
+    /// <summary>The providers of the server roles.</summary>
+    public class ProvidersController : PanelController
+    {
+        /// <summary>
+        /// The providers that the servers have for a role, as AsyncCombobox items (value and text: the provider name).
+        /// The pages name the role serverRole, providerTypeCode or ProviderName.
+        /// </summary>
+        public JsonResult GetProviderTypes(string serverRole, string providerTypeCode, string ProviderName)
+        {
+            string role = serverRole ?? providerTypeCode ?? ProviderName;
+            var providers = DataStore.Read(d => d.ServerRoles.Where(r => string.Equals(r.Role, role, StringComparison.OrdinalIgnoreCase))
+                .Select(r => r.ProviderName).Distinct().Select(p => new { Value = p, Text = p }).ToList());
+            return Json(providers, JsonRequestBehavior.AllowGet);
+        }
+    }
+}

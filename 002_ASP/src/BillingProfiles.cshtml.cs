@@ -3,7 +3,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Web;
 using System.Web.Caching;
-using System.Web.DynamicData;
 using System.Web.Mvc;
 using System.Web.Mvc.Html;
 using System.Web.Routing;
@@ -15,31 +14,9 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Collections.Generic;
-using HC.Web;
-using HC.Web.Models;
-using HC.Web.Models.Admin;
-using HC.Web.Models.Common;
-using HC.Web.Models.Manage;
-using HC.Web.Models.Shared;
-using HC.Web.Models.Shared.Grid;
-using HC.Web.Common;
-using HC.Web.Models.Admin.Servers;
-using HC.Web.Models.Admin.Servers.Api;
-using HC.Web.Models.Admin.Servers.Cc;
-using HC.Web.Models.Admin.Servers.Siptrunking.Cp;
-using HC.Web.Models.Admin.Servers.Siptrunking.SBC;
-using HC.Web.Models.CCProvisioning;
-using HC.Web.Models.Client;
-using HC.Web.Models.Common;
-using HC.Web.Models.CustomerRates;
-using HC.Web.Models.Enums;
-using HC.Web.Models.PayPal.Invoice;
-using HC.Web.Models.Pbx;
-using HC.Web.Models.Reseller;
-using HC.Web.Models.SipProvisioning;
-using HC.Web.Models.Talkdesk;
-using HC.Web.Models.User;
-using Trirand.Web.Mvc;
+using BRARENEX.Web.Models.Shared;
+using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.User;
 
 namespace ASP
 {
@@ -47,7 +24,7 @@ namespace ASP
     /// Shell page for one user's billing profiles. It sets the title and breadcrumbs, adds the
     /// "add" button, and embeds the grid rendered by ListBillingProfiles.
     /// </summary>
-    public class _Page_Views_User_BillingProfiles_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.User.BillingProfileModel>
+    public class _Page_Views_User_BillingProfiles_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.User.BillingProfileModel>
     {
         public _Page_Views_User_BillingProfiles_cshtml()
         {
@@ -164,7 +141,7 @@ namespace ASP
     /// Serves three shapes from one action: a full grid, extra rows for later pages, or a single
     /// row's columns for an in-place refresh.
     /// </summary>
-    public class _Page_Views_User_ListBillingProfiles_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.User.BillingProfilesModel>
+    public class _Page_Views_User_ListBillingProfiles_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.User.BillingProfilesModel>
     {
         public _Page_Views_User_ListBillingProfiles_cshtml()
         {

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Web;
 using System.Web.Caching;
-using System.Web.DynamicData;
 using System.Web.Mvc;
 using System.Web.Mvc.Html;
 using System.Web.Routing;
@@ -13,38 +12,13 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using HC.Web;
-using HC.Web.Models;
-using HC.Web.Models.Admin;
-using HC.Web.Models.Common;
-using HC.Web.Models.Manage;
-using HC.Web.Models.Shared;
-using HC.Web.Models.Shared.Grid;
-using HC.Web.Common;
-using HC.Web.Models.Admin.Servers;
-using HC.Web.Models.Admin.Servers.Api;
-using HC.Web.Models.Admin.Servers.Cc;
-using HC.Web.Models.Admin.Servers.Siptrunking.Cp;
-using HC.Web.Models.Admin.Servers.Siptrunking.SBC;
-using HC.Web.Models.CCProvisioning;
-using HC.Web.Models.Client;
-using HC.Web.Models.Common;
-using HC.Web.Models.CustomerRates;
-using HC.Web.Models.Enums;
-using HC.Web.Models.PayPal.Invoice;
-using HC.Web.Models.Pbx;
-using HC.Web.Models.Reseller;
-using HC.Web.Models.SipProvisioning;
-using HC.Web.Models.Talkdesk;
-using HC.Web.Models.User;
-using Trirand.Web.Mvc;
 
 namespace ASP
 {
     /// <summary>
     /// Renders one level of the user hierarchy as jsTree markup, with an icon class per role.
     /// </summary>
-    public class _Page_Views_User_UserTree_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.User.UsersModel>
+    public class _Page_Views_User_UserTree_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.User.UsersModel>
     {
         public _Page_Views_User_UserTree_cshtml()
         {

@@ -89,7 +89,7 @@ namespace BRARENEX.Web.Common
 
         public static int RecordsPerPage
         {
-            get { return (int?)HttpContext.Current.Session["RecordsPerPage"] ?? 0; }
+            get { return (int?)HttpContext.Current.Session["RecordsPerPage"] ?? 20; }
             set { HttpContext.Current.Session["RecordsPerPage"] = value; }
         }
     }

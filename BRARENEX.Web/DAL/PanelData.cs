@@ -9,7 +9,7 @@ namespace BRARENEX.Web.DAL
         public List<Server> Servers { get; set; }
     }
 
-    public class User
+    public partial class User
     {
         public int UserId { get; set; }
         public string UserName { get; set; }

@@ -29,7 +29,7 @@ namespace BRARENEX.Web.Controllers
                     WebsiteId = z.WebsiteId,
                     DnsZoneName = z.DnsZoneName,
                     OwnerName = d.Users.Where(u => u.UserId == z.OwnerId).Select(u => u.UserName).FirstOrDefault(),
-                    DisplayDnsType = Url.Content("~/Content/images/dns-" + z.DnsType + ".png"),
+                    DisplayDnsType = Url.Content("~/Content/images/" + z.DnsType + ".png"),
                     ServerName = d.Servers.Where(s => s.ServerId == z.ServerId).Select(s => s.DisplayName).FirstOrDefault()
                 }).ToList());
             rows = rows.Where(z => Matches(z.DnsZoneName, DnsZoneName) && Matches(z.OwnerName, OwnerName)).ToList();

@@ -17,7 +17,7 @@ namespace BRARENEX.Web.DAL
         public string DnsZoneName { get; set; }
         public int OwnerId { get; set; }
         public int ServerId { get; set; }
-        /// <summary>The DNS provider that serves the zone; its image is Content/images/dns-{DnsType}.png.</summary>
+        /// <summary>The DNS provider that serves the zone; its image is Content/images/{DnsType}.png (as the server pages name them).</summary>
         public string DnsType { get; set; }
     }
 }

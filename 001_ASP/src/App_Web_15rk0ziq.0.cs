@@ -13,69 +13,10 @@ namespace __ASP {
         private FastObjectFactory_app_web_15rk0ziq() {
         }
         
-        private static object Create_ASP__Page_Views_Vm_Index_cshtml() {
-            return new ASP._Page_Views_Vm_Index_cshtml();
-        }
-        
         private static object Create_ASP__Page_Views_Vm_ListSnapShots_cshtml() {
             return new ASP._Page_Views_Vm_ListSnapShots_cshtml();
         }
         
-        private static object Create_ASP__Page_Views_Vm_AddVm_cshtml() {
-            return new ASP._Page_Views_Vm_AddVm_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Vm_SnapShot_cshtml() {
-            return new ASP._Page_Views_Vm_SnapShot_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Vm_Rdp_cshtml() {
-            return new ASP._Page_Views_Vm_Rdp_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Vm_PemFileUpload_cshtml() {
-            return new ASP._Page_Views_Vm_PemFileUpload_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Vm_ImportVirtualMachines_cshtml() {
-            return new ASP._Page_Views_Vm_ImportVirtualMachines_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Vm_AddKeyValuePair_cshtml() {
-            return new ASP._Page_Views_Vm_AddKeyValuePair_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Vm_ListVms_cshtml() {
-            return new ASP._Page_Views_Vm_ListVms_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Vm_GetAllVmIpAddresses_cshtml() {
-            return new ASP._Page_Views_Vm_GetAllVmIpAddresses_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Vm_ShowVmDetails_cshtml() {
-            return new ASP._Page_Views_Vm_ShowVmDetails_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Vm_importVmIps_cshtml() {
-            return new ASP._Page_Views_Vm_importVmIps_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Vm_VmWebSetting_cshtml() {
-            return new ASP._Page_Views_Vm_VmWebSetting_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Vm_TransferVm_cshtml() {
-            return new ASP._Page_Views_Vm_TransferVm_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Vm_AddSnapShot_cshtml() {
-            return new ASP._Page_Views_Vm_AddSnapShot_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Vm_EditVm_cshtml() {
-            return new ASP._Page_Views_Vm_EditVm_cshtml();
-        }
     }
 }
 namespace ASP {
@@ -93,17 +34,7 @@ namespace ASP {
     using System.Web.WebPages;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.DAL;
-    using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Account;
-    using BRARENEX.Web.Models.Account.Role;
-    using BRARENEX.Web.Models.Account.User;
-    using BRARENEX.Web.Models.Cluster;
-    using BRARENEX.Web.Models.Common;
-    using BRARENEX.Web.Models.Exchange;
     using BRARENEX.Web.Models.SnapShot;
-    using BRARENEX.Web.Models.Vm;
-    using BRARENEX.Web.Models.VmKeyValue;
     using BRARENEX.Web.Models.Shared;
     
     /// <summary>

@@ -19,5 +19,11 @@ namespace BRARENEX.Web.Controllers
                 .Select(r => r.ProviderName).Distinct().Select(p => new { Value = p, Text = p }).ToList());
             return Json(providers, JsonRequestBehavior.AllowGet);
         }
+
+        /// <summary>The providers through which a role (webserver, ...) is configured on a server.</summary>
+        public JsonResult GetProvidersCombo(string serverRole)
+        {
+            return GetProviderTypes(serverRole, null, null);
+        }
     }
 }

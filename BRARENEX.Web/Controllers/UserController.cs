@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Web.Mvc;
 using BRARENEX.Web.Common;
@@ -60,6 +61,15 @@ namespace BRARENEX.Web.Controllers
             else int.TryParse(id, out ownerId);
             var users = DataStore.Read(d => d.Users.Where(u => ownerId > 0 && u.OwnerId == ownerId && SessionObjects.InScope(d, ownerId)).ToList());
             return PartialView(new UsersModel { Users = users });
+        }
+
+        /// <summary>Autocomplete source: the users in the signed-in user's scope whose name holds term.</summary>
+        public JsonResult GetAllUsers(string term)
+        {
+            var users = DataStore.Read(d => d.Users
+                .Where(u => SessionObjects.InScope(d, u.UserId) && u.UserName.IndexOf(term ?? "", StringComparison.OrdinalIgnoreCase) >= 0)
+                .Select(u => new { id = u.UserId, label = u.UserName + " (" + u.FullName + ")", value = u.UserName }).ToList());
+            return Json(users, JsonRequestBehavior.AllowGet);
         }
 
         private JsonResult Answer(bool ok, string done)

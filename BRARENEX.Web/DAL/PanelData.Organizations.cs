@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using BRARENEX.Web.Models.Office365;
+using BRARENEX.Web.Models.ServerRoles;
 using Newtonsoft.Json;
 
 namespace BRARENEX.Web.DAL
@@ -19,6 +20,8 @@ namespace BRARENEX.Web.DAL
         public int ServerId { get; set; }
         public string Role { get; set; }
         public string ProviderName { get; set; }
+        /// <summary>The settings of a webserver role.</summary>
+        public WebServerRole WebSettings { get; set; }
     }
 
     /// <summary>A hosted organization of one kind (the role code of its server role); also a row of the organization grids.</summary>

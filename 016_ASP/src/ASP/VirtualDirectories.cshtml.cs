@@ -1027,8 +1027,8 @@ WriteLiteral(">\r\n            .popover {\r\n                -moz-min-width: 400
 "ame),\r\n                    success: function (data) {\r\n                        if (data.Status " +
 "== false) {\r\n                            Layout.Loading(false);\r\n                            Layou" +
 "t.ShowMainStatusMsg(data.Status, data.ErrorDescription);\r\n                        } else {\r\n  " +
-"                          Layout.Loading(false);\r\n                            $(\'#changepasswordp" +
-"opover\').popover(\'hide\');\r\n                            Layout.ShowMainStatusMsg(data.Status, data" +
+"                          Layout.Loading(false);\r\n                            $(\'.mycloseclass\')" +
+".popover(\'hide\');\r\n                            Layout.ShowMainStatusMsg(data.Status, data" +
 ".ErrorDescription);\r\n                        }\r\n                    },\r\n                    error: " +
 "function (data) {\r\n                        Layout.Loading(false);\r\n                       " +
 " Layout.ShowMainStatusMsg(data.Status, data.ErrorDescription);\r\n                    },\r\n       " +
@@ -1054,7 +1054,7 @@ WriteLiteral(">\r\n            .popover {\r\n                -moz-min-width: 400
 "\r\n                            Layout.Loading(false);\r\n                            Layout.ShowM" +
 "ainStatusMsg(0, _virtualDirectory_Js10);\r\n                        } else {\r\n                      " +
 "      //success\r\n                            Layout.Loading(false);\r\n                          " +
-"  $(\'#passwordprotectedpopover\').popover(\'hide\');\r\n                            Layout.RefreshWi" +
+"  $(\'.mycloseclass\').popover(\'hide\');\r\n                            Layout.RefreshWi" +
 "dget(\"#vdListContainer\");\r\n                            if (vdName == \"stats\") {\r\n               " +
 "                 $(\".removeWhenProtected\").hide();\r\n                            }\r\n                  " +
 "          Layout.ShowMainStatusMsg(1, _virtualDirectory_Js9);\r\n                        }\r\n        " +

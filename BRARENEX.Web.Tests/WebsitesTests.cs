@@ -1,5 +1,9 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using System.Net.Http;
+using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -20,6 +24,36 @@ namespace BRARENEX.Web.Tests
             return panel.Data("servers.json").First(s => (string)s["ServerIp"] == "192.0.2.10")["Sites"].FirstOrDefault(s => (string)s["Name"] == name);
         }
 
+        private static string[] Rows(string html)
+        {
+            return Regex.Matches(html, "data-WebsiteName=\"([^\"]*)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+        }
+
+        [Fact]
+        public void ListShowsEachRoleTheWebsitesInItsScopeAndPages()
+        {
+            string client = PanelFixture.Get(panel.SignIn("client"), "Websites/ListWebsites");
+            Assert.Contains("carlclient.example", Rows(client));
+            Assert.DoesNotContain("reseller-site.example", Rows(client));
+            Assert.DoesNotContain(">Owner</th>", client);
+            string[] reseller = Rows(PanelFixture.Get(panel.SignIn("reseller"), "Websites/ListWebsites"));
+            Assert.Contains("client-two.example", reseller);
+            Assert.Contains("reseller-site.example", reseller);
+            Assert.DoesNotContain("host-site.example", reseller);
+
+            var admin = panel.SignIn("admin");
+            Assert.Contains(">Server</th>", PanelFixture.Get(admin, "Websites/ListWebsites"));
+            admin.DefaultRequestHeaders.Add("X-Requested-With", "XMLHttpRequest");
+            Assert.Equal(HttpStatusCode.NoContent, admin.PostAsync("Grid/RecordsPerPage?records=2", null).Result.StatusCode);
+            string[] first = Rows(PanelFixture.Get(admin, "Websites/ListWebsites?CurrentPage=1&SortBy=WebsiteId"));
+            string second = PanelFixture.Get(admin, "Websites/ListWebsites?CurrentPage=2&SortBy=WebsiteId");
+            Assert.Equal(2, first.Length);
+            Assert.DoesNotContain("<table", second);
+            Assert.Equal(2, Rows(second).Length);
+            Assert.Empty(Rows(second).Intersect(first));
+            Assert.Equal(new[] { "host-site.example" }, Rows(PanelFixture.Get(admin, "Websites/ListWebsites?refreshRow=true&WebsiteId=4")));
+        }
+
         [Fact]
         public void DeleteWebsiteDropsTheRecordAndTheServersSiteOnlyForItsOwnerOrAbove()
         {
@@ -30,6 +64,33 @@ namespace BRARENEX.Web.Tests
             Assert.True((bool)PanelFixture.Post(client, "Websites/DeleteWebsite", "websiteId=5")["IsSuccess"]);
             Assert.DoesNotContain(panel.Data("panel.json")["Websites"], w => (int)w["WebsiteId"] == 5);
             Assert.Null(Site("client-old.example"));
+        }
+
+        [Fact]
+        public void ImportAddsASiteOfAWebServerForThePickedOwnerAndRefusesNoOwner()
+        {
+            var admin = panel.SignIn("admin");
+            Assert.Equal("IIS", (string)JArray.Parse(PanelFixture.Get(admin, "Providers/GetProvidersCombo?serverRole=webserver&ConfiguredOnly=true")).Single()["Value"]);
+            string role = (string)JArray.Parse(PanelFixture.Get(admin, "Websites/GetImportWebServers?providerName=IIS")).Single()["Value"];
+            Assert.Contains(JArray.Parse(PanelFixture.Get(admin, "Websites/GetImportWebsites?serverRoleId=" + role)), s => (string)s["Value"] == "blog.carlclient.example");
+            JToken details = JToken.Parse(PanelFixture.Get(admin, "Websites/ImportWebsiteDetails?serverRoleId=" + role + "&websiteName=blog.carlclient.example&ownerId=3"));
+            Assert.Equal("Yes", (string)details["IPLessDomainText"]);
+            Assert.Equal("Yes", (string)details["SubDomainText"]);
+            Assert.Contains(JArray.Parse(PanelFixture.Get(admin, "User/GetAllUsers?term=cli")), u => (int)u["id"] == 3 && (string)u["value"] == "client");
+
+            string token = Regex.Match(PanelFixture.Get(admin, "Websites/ImportWebsite"), "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]*)\"").Groups[1].Value;
+            Func<string, string> import = owner => admin.PostAsync("Websites/ImportWebsite?Length=8", new FormUrlEncodedContent(new Dictionary<string, string>
+            {
+                { "__RequestVerificationToken", token }, { "OwnerId", owner }, { "CreateForMe", "false" }, { "ServerRoleId", role }, { "WebsiteName", "blog.carlclient.example" }
+            })).Result.Content.ReadAsStringAsync().Result;
+            Assert.StartsWith("Layout.ShowMainStatusMsg(0, \"Pick the website", import("0"));
+            Assert.DoesNotContain(panel.Data("panel.json")["Websites"], w => (string)w["WebsiteName"] == "blog.carlclient.example");
+            Assert.Contains("Layout.ShowMainStatusMsg(1,", import("3"));
+            JToken site = panel.Data("panel.json")["Websites"].Single(w => (string)w["WebsiteName"] == "blog.carlclient.example");
+            Assert.Equal(3, (int)site["OwnerId"]);
+            Assert.True((bool)site["IsSubDomain"]);
+            Assert.Equal("", (string)site["IPAddress"]);
+            Assert.StartsWith("Layout.ShowMainStatusMsg(0, \"This website is already", import("3"));
         }
 
         [Fact]

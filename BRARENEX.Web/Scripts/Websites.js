@@ -24,7 +24,9 @@ var Websites = {
 
     // Import: provider -> its web servers -> their sites not in the panel -> how the picked site is imported.
     GetImportWebServers: function () {
-        var provider = $("form#importwebsite #ProviderName").val() || "";
+        var providers = $("form#importwebsite #ProviderName");
+        if (!providers.val()) providers.val(providers.find("option[value!='']").first().val());
+        var provider = providers.val() || "";
         Websites.FillSelect($("form#importwebsite #ServerRoleId"), "Websites/GetImportWebServers?providerName=" + encodeURIComponent(provider), Websites.GetImportWebsites);
     },
 

@@ -39,7 +39,7 @@ namespace BRARENEX.Web.Tests
         {
             var admin = panel.SignIn("admin");
             var servers = JArray.Parse(PanelFixture.Get(admin, "SystemServices/GetAllSecondaryServers?credentialType=iaas"));
-            Assert.Equal(new[] { "Mail01", "HyperV01" }, servers.Select(s => (string)s["Text"]));
+            Assert.Equal(new[] { "Mail01", "HyperV01", "Linux01", "Office365 Cloud", "Backup01" }, servers.Select(s => (string)s["Text"]));
             string html = PanelFixture.Get(admin, "SystemServices/ListServices?serverIp=" + servers[1]["Value"]);
             Assert.Contains("data-ServiceName=\"vmms\"", html);
             Assert.DoesNotContain("W3SVC", html);

@@ -7,18 +7,13 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.WebPages;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Common.Interfaces;
-    using BRARENEX.Web.Common.Models;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Domain;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.Shared.Bars;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.WebPages.Razor", "3.0.0.0")]

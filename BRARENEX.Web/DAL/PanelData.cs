@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using BRARENEX.Web.Models.Servers;
 
 namespace BRARENEX.Web.DAL
 {
@@ -6,7 +7,7 @@ namespace BRARENEX.Web.DAL
     public partial class PanelData
     {
         public List<User> Users { get; set; }
-        public List<Server> Servers { get; set; }
+        public List<ServerModel> Servers { get; set; }
     }
 
     public partial class User

@@ -31,7 +31,7 @@ var Grid = {
         });
     },
 
-    // Binds a grid container: paging on scroll and the "show up to" picker.
+    // Binds a grid container: paging on scroll, the "show up to" picker and the sort links of the column heads.
     Bind: function (container) {
         $(window).on("scroll", function () {
             if ($(window).scrollTop() + $(window).height() >= $(document).height() - 50) Grid.NextPage(container);
@@ -40,6 +40,15 @@ var Grid = {
             e.preventDefault();
             $.post(AppRoot + "Grid/RecordsPerPage", { records: $(this).closest("li").attr("value") }, function () {
                 Grid.Reload(container);
+            });
+        });
+        container.on("click", "a.SortableColHead", function (e) {
+            e.preventDefault();
+            var search = container.data("search");
+            Layout.Loading(true);
+            $.get($(this).attr("href") + (search ? "&" + search : ""), function (html) {
+                container.html(html);
+                Layout.Loading(false);
             });
         });
     },

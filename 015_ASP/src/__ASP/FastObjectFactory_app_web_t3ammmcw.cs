@@ -16,37 +16,10 @@ namespace __ASP {
         /// Each method returns object, so any caller has to cast the result to the concrete page
         /// type it expects.
         /// </summary>
-        private static object Create_ASP__Page_Views_Gateway_GatewayConfig_cshtml() {
-            return new ASP._Page_Views_Gateway_GatewayConfig_cshtml();
-        }
-        
         private static object Create_ASP__Page_Views_Gateway_Index_cshtml() {
             return new ASP._Page_Views_Gateway_Index_cshtml();
         }
         
-        private static object Create_ASP__Page_Views_Gateway_ListGateways_cshtml() {
-            return new ASP._Page_Views_Gateway_ListGateways_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Gateway_IntegratedGateways_cshtml() {
-            return new ASP._Page_Views_Gateway_IntegratedGateways_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Gateway_EditGateway_cshtml() {
-            return new ASP._Page_Views_Gateway_EditGateway_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Gateway_ListIntegratedGateways_cshtml() {
-            return new ASP._Page_Views_Gateway_ListIntegratedGateways_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Gateway_CustomizeGateway_cshtml() {
-            return new ASP._Page_Views_Gateway_CustomizeGateway_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Gateway_GatewaySettings_cshtml() {
-            return new ASP._Page_Views_Gateway_GatewaySettings_cshtml();
-        }
     }
 }
 #pragma warning restore 1591

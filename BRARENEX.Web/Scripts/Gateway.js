@@ -1,0 +1,6 @@
+// The payment gateways page: its grid.
+var Gateway = {
+    BindGatewayGrid: function (container) {
+        Grid.Bind(container);
+    }
+};

@@ -1,0 +1,6 @@
+// The Servers and Rbx pages: their servers grid.
+var Servers = {
+    BindServersGrid: function (container) {
+        Grid.Bind(container);
+    }
+};

@@ -14,7 +14,7 @@ namespace ASP
             ViewEngines.Engines.Add(new CompiledViewEngine());
             RouteTable.Routes.IgnoreRoute("{resource}.axd/{*pathInfo}");
             RouteTable.Routes.MapRoute("Default", "{controller}/{action}/{id}",
-                new { controller = "SystemServices", action = "Index", id = UrlParameter.Optional });
+                new { controller = "Home", action = "Index", id = UrlParameter.Optional });
         }
 
         protected void Session_Start()

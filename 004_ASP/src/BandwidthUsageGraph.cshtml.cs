@@ -9,44 +9,15 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Common.Account;
-    using BRARENEX.Web.Common.DataAccess;
-    using BRARENEX.Web.Common.Queues;
-    using BRARENEX.Web.Common.Helpers;
-    using BRARENEX.Web.Common.Membership;
     
-    #line 2 "..\..\Views\Configuration\BandwidthUsageGraph.cshtml"
-    using BRARENEX.Web.Common.Roles;
 
-#line default
-#line hidden
-    using BRARENEX.Web.Helpers;
-    using BRARENEX.Web.Infrastructure;
 
-    #line 1 "..\..\_ViewStart.cshtml"
-    using BRARENEX.Web.Infrastructure.WebSecurity;
-
-#line default
-#line hidden
-
-#line 3 "..\..\Views\Configuration\BandwidthUsageGraph.cshtml"
-    using BRARENEX.Web.Models.Account;
-
-#line default
-#line hidden
-
-#line 4 "..\..\Views\Configuration\BandwidthUsageGraph.cshtml"
-    using BRARENEX.Web.Models.Communicator;
-
-#line default
-#line hidden
 
 #line 5 "..\..\Views\Configuration\BandwidthUsageGraph.cshtml"
     using BRARENEX.Web.Models.Configurations;
@@ -54,11 +25,6 @@ namespace ASP
 #line default
 #line hidden
 
-#line 6 "..\..\Views\Configuration\BandwidthUsageGraph.cshtml"
-    using BRARENEX.Web.Models.SettingManagement;
-
-#line default
-#line hidden
 
 #line 7 "..\..\Views\Configuration\BandwidthUsageGraph.cshtml"
     using BRARENEX.Web.Models.Shared;
@@ -66,16 +32,6 @@ namespace ASP
 #line default
 #line hidden
 
-#line 8 "..\..\Views\Configuration\BandwidthUsageGraph.cshtml"
-    using BRARENEX.Web.Models.Users;
-
-#line default
-#line hidden
-    using Kendo.Mvc.UI;
-    using Microsoft.ApplicationInsights;
-    using Microsoft.ApplicationInsights.Extensibility;
-    using Newtonsoft.Json;
-    using Newtonsoft.Json.Linq;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "1.8.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Configuration/BandwidthUsageGraph.cshtml")]
@@ -222,7 +178,7 @@ string dataFormat = @" label: ""{0}"", backgroundColor: '#CBFCDF',borderColor: "
 string datasets = "";
 int index = 0; 
       
-foreach (var bandwidth in Model.BandwidthReport)
+foreach (var bandwidth in Model.BandwidthReport.Take(1))
 {
     var data = string.Join(",", Model.BandwidthReport.Select(x => x.Value));
     var label = bandwidth.ValueText;
@@ -235,7 +191,7 @@ foreach (var bandwidth in Model.BandwidthReport)
 
 #line default
 #line hidden
-WriteLiteral("\r\n\r\n    var barData = {\r\n        labels: [");
+WriteLiteral("\r\n(function () {\r\n    var barData = {\r\n        labels: [");
 
 #line 44 "..\..\Views\Configuration\BandwidthUsageGraph.cshtml"
             Write(Html.Raw(labels));
@@ -259,7 +215,7 @@ WriteLiteral("]\r\n    };\r\n\r\n    var barOptions = {\r\n        scaleSteps: 5
 #line hidden
 WriteLiteral(",\r\n        responsive: true\r\n    };\r\n    var grapharea = document.getElementById(\"b" +
 "andwidthusagegraph\").getContext(\"2d\");\r\n    var myNewChart = new Chart(grapharea, { t" +
-"ype: \'bar\', data: barData, options: barOptions });\r\n\r\n</script>\r\n\r\n    <style>\r\n  " +
+"ype: \'bar\', data: barData, options: barOptions });\r\n})();\r\n</script>\r\n\r\n    <style>\r\n  " +
 "      #lagentkey li span {\r\n            display: inline-block;\r\n            w" +
 "idth: 12px;\r\n            height: 12px;\r\n            margin-right: 5px;\r\n        " +
 "}\r\n    </style>\r\n");

@@ -23,6 +23,7 @@ namespace BRARENEX.Web.DAL
         /// <summary>Whether this user bills its own customers, and in which currency.</summary>
         public bool BillingEnabled { get; set; }
         public string CurrencySymbol { get; set; }
+        public bool Suspended { get; set; }
     }
 
     /// <summary>A server that the panel manages.</summary>

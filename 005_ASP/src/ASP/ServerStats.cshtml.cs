@@ -1,12 +1,12 @@
 namespace ASP
 {
-    using global::HC.Web.Common;
+    using global::BRARENEX.Web.Common;
     using global::System;
     using global::System.Web.Security;
     using global::System.Collections.Generic;
     using global::System.Linq;
 
-    public class _Page_Views_Widget_ServerStats_cshtml : global::System.Web.Mvc.WebViewPage<global::HC.Web.Models.Shared.ServerRolesStatsListModel>
+    public class _Page_Views_Widget_ServerStats_cshtml : global::System.Web.Mvc.WebViewPage<global::BRARENEX.Web.Models.Shared.ServerRolesStatsListModel>
     {
         public _Page_Views_Widget_ServerStats_cshtml()
         {
@@ -32,7 +32,7 @@ namespace ASP
 
             WriteLiteral(">\r\n        <h5>");
 
-            Write(HC.Web.Common.Localizer.T(Html, "add-user", "ServerStatus"));
+            Write(BRARENEX.Web.Common.Localizer.T(Html, "add-user", "ServerStatus"));
 
             WriteLiteral("</h5>\r\n    </div>\r\n    <div");
 
@@ -72,7 +72,7 @@ namespace ASP
              // ViewBag.DownServers is cast without a null check, so this loop throws if the
              // controller did not set it; it is only reached when the model holds at least one
              // role stat.
-             foreach (var server in (IList<HC.Web.Models.Servers.ServerModel>)ViewBag.DownServers)
+             foreach (var server in (IList<BRARENEX.Web.Models.Servers.ServerModel>)ViewBag.DownServers)
             {
 
 #line default
@@ -107,7 +107,7 @@ namespace ASP
 
             WriteLiteral("></i> ");
 
-            Write(HC.Web.Common.Localizer.T(Html, "add-user", "Down"));
+            Write(BRARENEX.Web.Common.Localizer.T(Html, "add-user", "Down"));
 
             WriteLiteral("\r\n                                </h2>\r\n");
 
@@ -123,7 +123,7 @@ namespace ASP
 
             WriteLiteral(" (");
 
-            Write(!String.IsNullOrEmpty(server.ServerIp) ? server.ServerIp : HC.Web.Common.Localizer.T(Html, "add-server", "N/A"));
+            Write(!String.IsNullOrEmpty(server.ServerIp) ? server.ServerIp : BRARENEX.Web.Common.Localizer.T(Html, "add-server", "N/A"));
 
             WriteLiteral(")</small>\r\n");
 
@@ -140,7 +140,7 @@ namespace ASP
 #line 29 "..\..\Views\Widget\ServerStats.cshtml"
                  // This second pass walks the same list, so a server can appear under both
                  // headings, once as down and once with an expired support plan.
-                 foreach (var server in (IList<HC.Web.Models.Servers.ServerModel>)ViewBag.DownServers)
+                 foreach (var server in (IList<BRARENEX.Web.Models.Servers.ServerModel>)ViewBag.DownServers)
                 {
                     DateTime currentDate = DateTime.Today;
                     
@@ -155,7 +155,7 @@ namespace ASP
                     {
                         // The expected text looks like "Mon Jan 05 14:30:00 2015"; what comes back
                         // on a string that does not match is decided by TryDateParse.
-                        DateTime sUntil = HC.Web.Common.HCUtils.TryDateParse(server.SupportPlanDate, "ddd MMM dd HH:mm:ss yyyy");
+                        DateTime sUntil = BRARENEX.Web.Common.HCUtils.TryDateParse(server.SupportPlanDate, "ddd MMM dd HH:mm:ss yyyy");
                         
 
 #line default
@@ -191,7 +191,7 @@ namespace ASP
 
             WriteLiteral("></i> ");
 
-            Write(HC.Web.Common.Localizer.T(Html, "add-user", "SSUPExpired"));
+            Write(BRARENEX.Web.Common.Localizer.T(Html, "add-user", "SSUPExpired"));
 
             WriteLiteral("\r\n                                        </h2>\r\n");
 
@@ -207,7 +207,7 @@ namespace ASP
 
             WriteLiteral(" (");
 
-            Write(!String.IsNullOrEmpty(server.ServerIp) ? server.ServerIp : HC.Web.Common.Localizer.T(Html, "add-server", "N/A"));
+            Write(!String.IsNullOrEmpty(server.ServerIp) ? server.ServerIp : BRARENEX.Web.Common.Localizer.T(Html, "add-server", "N/A"));
 
             WriteLiteral(") [");
 
@@ -245,7 +245,7 @@ namespace ASP
 
             WriteLiteral("></i> ");
 
-            Write(HC.Web.Common.Localizer.T(Html, "add-user", "Up"));
+            Write(BRARENEX.Web.Common.Localizer.T(Html, "add-user", "Up"));
 
             WriteLiteral("\r\n                        </h2>\r\n");
 
@@ -255,7 +255,7 @@ namespace ASP
 #line hidden
             WriteLiteral("                        <small>");
 
-            Write(HC.Web.Common.Localizer.T(Html, "add-profile", "NoDownServer"));
+            Write(BRARENEX.Web.Common.Localizer.T(Html, "add-profile", "NoDownServer"));
 
             WriteLiteral("</small>\r\n");
 
@@ -277,7 +277,7 @@ namespace ASP
 
             WriteLiteral("                        ");
 
-            Write(HC.Web.Common.Localizer.T(Html, "add-profile", "NoServerFound"));
+            Write(BRARENEX.Web.Common.Localizer.T(Html, "add-profile", "NoServerFound"));
 
             WriteLiteral("\r\n                    </h2>\r\n");
 
@@ -286,14 +286,13 @@ namespace ASP
 
 #line default
 #line hidden
-            // The script block is written even when no roles exist; the chart then gets empty
-            // label and data arrays and draws nothing.
+            // The script block is written even when no roles exist; with no canvas then, it draws nothing.
             WriteLiteral("\r\n    </div>\r\n\r\n</div>\r\n    <script>\r\n\r\n        var dounatOptions = {\r\n            responsive: false,\r\n            legend: {\r\n                display: false\r\n            }\r\n        };\r\n    \r\n");
 
 #line 72 "..\..\Views\Widget\ServerStats.cshtml"
-            IEnumerable<HC.Web.Models.Shared.ServerRoleStatsModel> roleStats = (Model != null && Model.ServerRolesStats != null)
+            IEnumerable<BRARENEX.Web.Models.Shared.ServerRoleStatsModel> roleStats = (Model != null && Model.ServerRolesStats != null)
                 ? Model.ServerRolesStats
-                : Enumerable.Empty<HC.Web.Models.Shared.ServerRoleStatsModel>();
+                : Enumerable.Empty<BRARENEX.Web.Models.Shared.ServerRoleStatsModel>();
             // Labels and counts go out through Html.Raw inside a JavaScript array, so RoleName is
             // not HTML-encoded, and a double quote in a name ends the string literal early. Two
             // roles "Web" and "Mail" give "Web","Mail".
@@ -322,8 +321,10 @@ namespace ASP
             }
         ]
     };
+    if (document.getElementById(""ServerStatsDonatGraph"")) {
     var grapharea = document.getElementById(""ServerStatsDonatGraph"").getContext(""2d"");
     var myDoughnutChart = new Chart(grapharea, { type: 'doughnut', data: doughnutData, options: dounatOptions });
+    }
   
     </script>
     <style>

@@ -1,6 +1,6 @@
 namespace ASP
 {
-    using global::HC.Web.Common;
+    using global::BRARENEX.Web.Common;
     using global::System;
     using global::System.Web.Security;
     using global::System.Collections.Generic;
@@ -37,7 +37,7 @@ namespace ASP
 
             WriteLiteral(">\r\n    <h5>");
 
-            Write(HC.Web.Common.Localizer.T(Html, "widget", "Customers"));
+            Write(BRARENEX.Web.Common.Localizer.T(Html, "widget", "Customers"));
 
             WriteLiteral("</h5>\r\n</div>\r\n<div");
 
@@ -61,7 +61,7 @@ namespace ASP
 
             WriteLiteral("               ");
 
-            Write(HC.Web.Common.Localizer.T(Html, "add-user", "MyUsers"));
+            Write(BRARENEX.Web.Common.Localizer.T(Html, "add-user", "MyUsers"));
 
             WriteLiteral(" \r\n            </td>\r\n            <td");
 
@@ -79,7 +79,7 @@ namespace ASP
 
             WriteLiteral("               ");
 
-            Write(HC.Web.Common.Localizer.T(Html, "add-user", "SuspendedUsers"));
+            Write(BRARENEX.Web.Common.Localizer.T(Html, "add-user", "SuspendedUsers"));
 
             WriteLiteral("  \r\n            </td>\r\n            <td>\r\n                <span");
 

@@ -8,17 +8,10 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
-    using BRARENEX.CP;
-    using BRARENEX.CP.Helpers;
-    using BRARENEX.Model;
-    using Microsoft.AspNet.Identity;
-    using Microsoft.AspNet.Identity.EntityFramework;
-    using WebMatrix.WebData;
     
     public class _Page_Views_Widget_WelcomeStats_cshtml : System.Web.Mvc.WebViewPage<object>
     {

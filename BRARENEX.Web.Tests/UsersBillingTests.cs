@@ -122,9 +122,12 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
-        public void RecentPaymentsShowTheNewestPaymentsOfTheOwnUsers()
+        public void DashboardShowsTheNewestPaymentsOfTheOwnUsers()
         {
-            string html = PanelFixture.Get(panel.SignIn("admin"), "Report/RecentPaymentsByUsers");
+            string html = PanelFixture.Get(panel.SignIn("admin"), "");
+            Assert.Contains("Latest payments", html);
+            int box = html.IndexOf("Latest payments");
+            html = html.Substring(box, html.IndexOf("</table>", box) - box);
             string[] payers = Regex.Matches(html, "<tr>\\s*<td>([^<]+)</td>").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
             Assert.Equal(new[] { "reseller2", "reseller" }, payers);
             Assert.Contains("Bank transfer", html);

@@ -52,6 +52,15 @@ namespace BRARENEX.Web.Controllers
             };
         }
 
+        /// <summary>Autocomplete source: the websites in scope whose name holds term, [{ id, label, value }].</summary>
+        public JsonResult GetAllWebsites(string term)
+        {
+            var sites = DataStore.Read(d => d.Websites
+                .Where(w => SessionObjects.InScope(d, w.OwnerId) && w.WebsiteName.IndexOf(term ?? "", StringComparison.OrdinalIgnoreCase) >= 0)
+                .Select(w => new { id = w.WebsiteId, label = w.WebsiteName, value = w.WebsiteName }).ToList());
+            return Json(sites, JsonRequestBehavior.AllowGet);
+        }
+
         [HttpPost]
         public JsonResult DeleteWebsite(int websiteId)
         {

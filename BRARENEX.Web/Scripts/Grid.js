@@ -53,6 +53,16 @@ var Grid = {
         });
     },
 
+    // Shows the row key=value of a grid in container, fetched alone (?refreshRow=true): a new row goes on top, else it replaces the old one.
+    RefreshRow: function (container, key, value, isNew) {
+        if (!container.length) return;
+        $.get(Grid.Url(container, "refreshRow=true" + (isNew ? "&addNewRow=true" : "") + "&" + key + "=" + value), function (html) {
+            var old = container.find("tr[data-" + key.toLowerCase() + "='" + value + "']");
+            if (old.length) old.replaceWith(html);
+            else container.find("tbody.MainBody").prepend(html).find("tr.no-record").remove();
+        });
+    },
+
     // The values of the row that holds a row button, from its data- attributes.
     RowData: function (sender) {
         return $(sender).closest("tr").data();

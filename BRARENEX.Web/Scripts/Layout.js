@@ -44,16 +44,18 @@ var Layout = {
         $(selector).load(location.href + " " + selector + " > *");
     },
 
-    // Fills each #StatsDiv from its data-url (with its data-serverrole), as HTML.
+    // Fills each #StatsDiv from its data-url (with its data-serverrole and data-param), as HTML.
     LoadStats: function () {
         $("#StatsDiv[data-url]").each(function () {
-            var div = $(this), role = div.data("serverrole");
-            div.load(div.data("url") + (role ? (div.data("url").indexOf("?") < 0 ? "?" : "&") + "serverRole=" + role : ""));
+            var div = $(this), role = div.data("serverrole"), param = div.data("param");
+            div.load(div.data("url") + (role ? (div.data("url").indexOf("?") < 0 ? "?" : "&") + "serverRole=" + role : "")
+                + (param ? (role || div.data("url").indexOf("?") >= 0 ? "&" : "?") + "param=" + encodeURIComponent(param) : ""));
         });
     },
 
-    OpenModelDialog: function (url) {
-        $("#ModelDialogBody").load(url, function () { $("#ModelDialog").modal("show"); });
+    // Opens a view in the dialog; onLoad runs once it is in.
+    OpenModelDialog: function (url, onLoad) {
+        $("#ModelDialogBody").load(url, function () { $("#ModelDialog").modal("show"); if (onLoad) onLoad(); });
     },
 
     CloseModelDialog: function () {

@@ -16,66 +16,38 @@ namespace ASP
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Helpers;
-    using BRARENEX.Web.Controllers;
-    using BRARENEX.Web.Controllers.CloudSite;
-    using BRARENEX.Web.Controllers.SearchEngines;
-    using BRARENEX.Web.Models.SearchEngines;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.Websites;
     
     #line 1 "..\..\Database\AddDatabase.cshtml"
-    using BRARENEX.Web.Controllers.HomeCloud;
     
     #line default
     #line hidden
-    using BRARENEX.Web.Models.Accounts;
-    using BRARENEX.Web.Models.Common;
-    using BRARENEX.Web.Models.Apps;
     
     #line 2 "..\..\Database\AddDatabase.cshtml"
     using BRARENEX.Web.Models.Databases;
     
     #line default
     #line hidden
-    using BRARENEX.Web.Models.Emails;
-    using BRARENEX.Web.Models.Features;
-    using BRARENEX.Web.Models.ManageControlPanel.Categories;
-    using BRARENEX.Web.Models.ManageControlPanel.HelpSupports;
-    using BRARENEX.Web.Models.ManageControlPanel.PackageWebsiteOptions;
-    using BRARENEX.Web.Models.ManageControlPanel.PackageWebsiteTemplates;
-    using BRARENEX.Web.Models.Packages;
-    using BRARENEX.Web.Models.RolesPermissions;
-    using BRARENEX.Web.Models.Servers;
-    using BRARENEX.Web.Models.Stores;
-    using BRARENEX.Web.Models.SubscriptionHistories;
-    using BRARENEX.Web.Models.Subscriptions;
-    using BRARENEX.Web.Models.SystemSettings;
     
     #line 4 "..\..\Database\AddDatabase.cshtml"
-    using Kendo.Mvc.UI;
     
     #line default
     #line hidden
     
     #line 5 "..\..\Database\AddDatabase.cshtml"
-    using Kendo.Mvc.UI.Html;
     
     #line default
     #line hidden
-    using Westwind.Globalization;
     
     #line 6 "..\..\Database\AddDatabase.cshtml"
-    using GridColumnSettings = Kendo.Mvc.UI.GridColumnSettings;
     
     #line default
     #line hidden
     #line 7 "..\..\Database\AddDatabase.cshtml"
-    using GridCommandColumnSettings = Kendo.Mvc.UI.GridCommandColumnSettings;
     
     #line default
     #line hidden
     #line 8 "..\..\Database\AddDatabase.cshtml"
-    using GridActionCommand = Kendo.Mvc.UI.GridActionCommand;
     
     #line default
     #line hidden
@@ -299,8 +271,8 @@ WriteLiteral("                ");
 
             
             #line 91 "..\..\Database\AddDatabase.cshtml"
-           // The data and log size inputs are overwritten with 100 by the page script after
-           // rendering. Any model value bound here is therefore replaced on the client.
+           // The page script puts 100 into the data and log size inputs that render empty; a model
+           // value bound here stays.
            Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "database", "DataFileSize"), Html.UnlimitedTextBoxFor(model => model.DataFileSize), Html.ValidationMessageFor(model => model.DataFileSize), true));
 
             
@@ -586,8 +558,8 @@ WriteLiteral("\"==\"True\" && ");
 WriteLiteral(" > 0) {\r\n        $(\"form#adddatabase div#websiteNameLabeldiv\").removeAttr(\'" +
 "hidden\');\r\n        $(\"form#adddatabase div#websiteNameTextboxdiv\").attr(\'hidd" +
 "en\', \'hidden\');\r\n    };\r\n\r\n    $(\"#adddatabase #DatabaseCustomSettings #DataF" +
-"ileSize input#DataFileSize\").val(100);\r\n    $(\"#adddatabase #DatabaseCustomS" +
-"ettings #LogFileSize input#LogFileSize\").val(100);\r\n\r\n</script>");
+"ileSize input#DataFileSize[value='']\").val(100);\r\n    $(\"#adddatabase #DatabaseCustomS" +
+"ettings #LogFileSize input#LogFileSize[value='']\").val(100);\r\n\r\n</script>");
 
         }
     }

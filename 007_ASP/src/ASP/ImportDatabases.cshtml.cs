@@ -10,35 +10,30 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
-    using Antlr.Runtime;
-    using FirstBoot;
-    using HC.Web;
-    using HC.Web.Common;
-    using HC.Web.Common.Helpers;
-    using HC.Web.Models.Shared;
-    using WebMatrix.Data;
-    using WebMatrix.WebData;
+    using BRARENEX.Web;
+    using BRARENEX.Web.Common;
+    using BRARENEX.Web.Common.Helpers;
+    using BRARENEX.Web.Models.Shared;
     
     #line 1 "..\..\Views\Database\ImportDatabases.cshtml"
-    using HC.Web.Common;
+    using BRARENEX.Web.Common;
     
     #line default
     #line hidden
     
     #line 2 "..\..\Views\Database\ImportDatabases.cshtml"
-    using HC.Web.Models.Databases;
+    using BRARENEX.Web.Models.Databases;
     
     #line default
     #line hidden
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "3.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Database/ImportDatabases.cshtml")]
-    public class _Page_Views_Database_ImportDatabases_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.Databases.ImportDatabaseModel>
+    public class _Page_Views_Database_ImportDatabases_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Databases.ImportDatabaseModel>
     {
         public _Page_Views_Database_ImportDatabases_cshtml()
         {
@@ -109,7 +104,7 @@ WriteLiteral("        ");
 
             
             #line 25 "..\..\Views\Database\ImportDatabases.cshtml"
-   Write(SharedHelpers.RenderFormRowCheckBox(Html.T("importdatabase","Owner"), Html.CheckBox("CreateForMe", true, new { @checked = "false", required = "true" }), null, false, Html.T("importdatabase","CreateForMe")));
+   Write(SharedHelpers.RenderFormRowCheckBox(Html.T("importdatabase","Owner"), Html.CheckBox("CreateForMe", true, new { @checked = "false" }), null, false, Html.T("importdatabase","CreateForMe")));
 
             
             #line default
@@ -123,7 +118,7 @@ WriteLiteral("        ");
             
             #line 28 "..\..\Views\Database\ImportDatabases.cshtml"
    Write(SharedHelpers.RenderFormRow("",
-      Html.AutocompleteFor<ImportDatabaseModel, string>(x => x.UserName, "GetAllUsers", "User", "importdatabases", 
+      Html.AutocompleteFor<ImportDatabaseModel, string>(x => x.UserName, "GetAllUsers", "User", "importdatabases2", 
             @Html.T("mail-domain", "userautocomptext"), "mandatory"), Html.ValidationMessageFor(x => x.UserName)));
 
             
@@ -164,7 +159,7 @@ WriteLiteral("</button>\r\n        </div>\r\n    </div>\r\n");
             #line default
             #line hidden
 WriteLiteral("    </div>\r\n<script type=\"text/javascript\">\r\n    $.validator.unobtrusive.parse(\'#importd" +
-"atabases\');\r\n\r\n    $(\"form#importdatabases2 :checkbox#CreateForMe\").change(function" +
+"atabases2\');\r\n\r\n    $(\"form#importdatabases2 :checkbox#CreateForMe\").change(function" +
 " () {\r\n        if (this.checked) {\r\n            $(\"form#importdatabases2 div#userna" +
 "medi" +
 "v\").attr(\'hidden\', \'hidden\');\r\n            $(\"form#importdatabases2 #OwnerId\").text();\r" +

@@ -34,7 +34,6 @@ namespace ASP
     using System.Web.WebPages.Html;
     
     #line 3 "K:\Project\cPanel\v2.5\ControlPanel\Views\Database\Index.cshtml"
-    using Resources;
     
     #line default
     #line hidden
@@ -325,7 +324,6 @@ namespace ASP
     using System.Web.WebPages.Html;
     
     #line 3 "K:\Project\cPanel\v2.5\ControlPanel\Views\Database\ListDatabasesPartialView.cshtml"
-    using Resources;
     
     #line default
     #line hidden

@@ -11,30 +11,25 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
-    using Antlr.Runtime;
-    using FirstBoot;
-    using HC.Web;
-    using HC.Web.Common;
-    using HC.Web.Common.Helpers;
-    using HC.Web.Models.Shared;
-    using WebMatrix.Data;
-    using WebMatrix.WebData;
+    using BRARENEX.Web;
+    using BRARENEX.Web.Common;
+    using BRARENEX.Web.Common.Helpers;
+    using BRARENEX.Web.Models.Shared;
     
     #line 1 "..\..\Views\Database\ListDatabases.cshtml"
-    using HC.Web.Common;
+    using BRARENEX.Web.Common;
     
     #line default
     #line hidden
-    using HC.Web.Models.Databases;
+    using BRARENEX.Web.Models.Databases;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "3.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Database/ListDatabases.cshtml")]
-    public class _Page_Views_Database_ListDatabases_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.Databases.DatabasesModel>
+    public class _Page_Views_Database_ListDatabases_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Databases.DatabasesModel>
     {
         public _Page_Views_Database_ListDatabases_cshtml()
         {

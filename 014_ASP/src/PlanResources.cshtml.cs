@@ -9,7 +9,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Profile;
     using System.Web.Routing;
     using System.Web.Security;
@@ -20,8 +19,7 @@ namespace ASP
     using System.Web.WebPages.Html;
     using System.Xml.XPath;
     using Microsoft.CSharp.RuntimeBinder;
-    using STWeb;
-    using HC.Web.Models.CResource;
+    using BRARENEX.Web.Models.CResource;
     
     #line 2 "..\..\Views\Plan\PlanResources.cshtml"
     using System.Linq;
@@ -30,68 +28,62 @@ namespace ASP
     #line hidden
     
     #line 3 "..\..\Views\Plan\PlanResources.cshtml"
-    using HC.Model;
     
     #line default
     #line hidden
     
     #line 4 "..\..\Views\Plan\PlanResources.cshtml"
-    using HC.Service;
     
     #line default
     #line hidden
     
     #line 5 "..\..\Views\Plan\PlanResources.cshtml"
-    using HC.Service.Common;
     
     #line default
     #line hidden
     
     #line 6 "..\..\Views\Plan\PlanResources.cshtml"
-    using HC.Web;
     
     #line default
     #line hidden
     
     #line 7 "..\..\Views\Plan\PlanResources.cshtml"
-    using HC.Web.Common;
+    using BRARENEX.Web.Common;
     
     #line default
     #line hidden
     
     #line 8 "..\..\Views\Plan\PlanResources.cshtml"
-    using HC.Web.Models.Plan;
+    using BRARENEX.Web.Models.Plan;
     
     #line default
     #line hidden
     
     #line 9 "..\..\Views\Plan\PlanResources.cshtml"
-    using HC.Web.Models.Resource;
+    using BRARENEX.Web.Models.Resource;
     
     #line default
     #line hidden
     
     #line 10 "..\..\Views\Plan\PlanResources.cshtml"
-    using HC.Web.Models.Shared;
+    using BRARENEX.Web.Models.Shared;
     
     #line default
     #line hidden
     
     #line 11 "..\..\Views\Plan\PlanResources.cshtml"
-    using HC.Web.Models.Subscriptions;
     
     #line default
     #line hidden
     
     #line 12 "..\..\Views\Plan\PlanResources.cshtml"
-    using HC.Web.Models.Users;
     
     #line default
     #line hidden
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "3.2.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Plan/PlanResources.cshtml")]
-    public class _Page_Views_Plan_PlanResources_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.Plan.PlanResourcesModel>
+    public class _Page_Views_Plan_PlanResources_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Plan.PlanResourcesModel>
     {
         public System.Web.WebPages.HelperResult RenderPlanResources(bool isComposite, object roleResources, string cateRole, bool showProviders, bool ishideGeneralResource = false)
         {
@@ -442,7 +434,7 @@ WriteLiteralTo(__razor_helper_writer, "                            ");
                                 else {
                                     quantity = keyResource.DefaultValue;
                                 }
-                                if (!ishideGeneralResource || (( (HC.Web.Models.Resource.ResourceModel)( keyResource)).SystemName != "bandwidth")) { //Hide bandwidth if its an exchange plan
+                                if (!ishideGeneralResource || (( (BRARENEX.Web.Models.Resource.ResourceModel)( keyResource)).SystemName != "bandwidth")) { //Hide bandwidth if its an exchange plan
             
             #line default
             #line hidden
@@ -475,7 +467,7 @@ WriteLiteralTo(__razor_helper_writer, ">\r\n");
             #line hidden
             
             #line 119 "..\..\Views\Plan\PlanResources.cshtml"
-                                           WriteTo(__razor_helper_writer, ((HC.Web.Models.Resource.ResourceModel)( keyResource)).DisplayName);
+                                           WriteTo(__razor_helper_writer, ((BRARENEX.Web.Models.Resource.ResourceModel)( keyResource)).DisplayName);
 
             
             #line default
@@ -510,7 +502,7 @@ WriteLiteralTo(__razor_helper_writer, " />\r\n");
             #line hidden
             
             #line 124 "..\..\Views\Plan\PlanResources.cshtml"
-                                           WriteTo(__razor_helper_writer, ((HC.Web.Models.Resource.ResourceModel)( keyResource)).DisplayName);
+                                           WriteTo(__razor_helper_writer, ((BRARENEX.Web.Models.Resource.ResourceModel)( keyResource)).DisplayName);
 
             
             #line default
@@ -537,7 +529,7 @@ WriteLiteralTo(__razor_helper_writer, " data-resid=\"");
 
             
             #line 127 "..\..\Views\Plan\PlanResources.cshtml"
-                                                                                            WriteTo(__razor_helper_writer, ((HC.Web.Models.Resource.ResourceModel)( keyResource)).ResourceId);
+                                                                                            WriteTo(__razor_helper_writer, ((BRARENEX.Web.Models.Resource.ResourceModel)( keyResource)).ResourceId);
 
             
             #line default
@@ -692,7 +684,7 @@ WriteLiteralTo(__razor_helper_writer, ">\r\n");
                             if (PlanDetail.Resources != null) {
                                 var planresource = PlanDetail.Resources.FirstOrDefault(item => item.DisplayName == keyResource.DisplayName);
                                 if (planresource != null) {
-                                    if (planresource.Quantity > 0)
+                                    if (planresource.Quantity > 0 || planresource.Quantity == -1)
                                         isChecked = true;
                                 }
                                 
@@ -965,11 +957,11 @@ WriteLiteralTo(__razor_helper_writer, "                    </div>\r\n\r\n       
             #line hidden
             });
         }
-        protected global::global_asax ApplicationInstance
+        protected global::ASP.global_asax ApplicationInstance
         {
             get
             {
-                return ((global::global_asax)(this.Context.ApplicationInstance));
+                return ((global::ASP.global_asax)(this.Context.ApplicationInstance));
             }
         }
         public override void Execute()

@@ -15,87 +15,76 @@ namespace ASP
     using System.Web.WebPages;
     
     #line 3 "..\..\Views\PurchasedPlan\PurchaseAPlanDetails.cshtml"
-    using AjaxControlToolkit;
     
     #line default
     #line hidden
     
     #line 2 "..\..\Views\PurchasedPlan\PurchaseAPlanDetails.cshtml"
-    using HC.Web;
     
     #line default
     #line hidden
     using System.Web.UI.HtmlControls;
     
     #line 1 "..\..\Views\PurchasedPlan\PurchaseAPlanDetails.cshtml"
-    using HC.Web.Common;
+    using BRARENEX.Web.Common;
     
     #line default
     #line hidden
     
     #line 4 "..\..\Views\PurchasedPlan\PurchaseAPlanDetails.cshtml"
-    using HC.Web.Controllers;
     
     #line default
     #line hidden
     using System.Web.UI.WebControls;
     
     #line 5 "..\..\Views\PurchasedPlan\PurchaseAPlanDetails.cshtml"
-    using HC.Web.Models;
     
     #line default
     #line hidden
     
     #line 6 "..\..\Views\PurchasedPlan\PurchaseAPlanDetails.cshtml"
-    using HC.Web.Models.BillingConfig;
     
     #line default
     #line hidden
     
     #line 7 "..\..\Views\PurchasedPlan\PurchaseAPlanDetails.cshtml"
-    using HC.Web.Models.IndividualUsers;
     
     #line default
     #line hidden
     
     #line 8 "..\..\Views\PurchasedPlan\PurchaseAPlanDetails.cshtml"
-    using HC.Web.Models.Owner;
     
     #line default
     #line hidden
     
     #line 9 "..\..\Views\PurchasedPlan\PurchaseAPlanDetails.cshtml"
-    using HC.Web.Models.Plan;
+    using BRARENEX.Web.Models.Plan;
     
     #line default
     #line hidden
     
     #line 10 "..\..\Views\PurchasedPlan\PurchaseAPlanDetails.cshtml"
-    using HC.Web.Models.Shared;
+    using BRARENEX.Web.Models.Shared;
     
     #line default
     #line hidden
     
     #line 11 "..\..\Views\PurchasedPlan\PurchaseAPlanDetails.cshtml"
-    using Omu.ValueInjecter;
     
     #line default
     #line hidden
     
     #line 13 "..\..\Views\PurchasedPlan\PurchaseAPlanDetails.cshtml"
-    using Resources;
     
     #line default
     #line hidden
     
     #line 12 "..\..\Views\PurchasedPlan\PurchaseAPlanDetails.cshtml"
-    using Recaptcha;
     
     #line default
     #line hidden
     
     #line 14 "..\..\Views\PurchasedPlan\PurchaseAPlanDetails.cshtml"
-    using Telerik.Web.Mvc;
     
     #line default
     #line hidden
@@ -103,7 +92,7 @@ namespace ASP
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.WebPages.Razor", "3.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/PurchasedPlan/PurchaseAPlanDetails.cshtml")]
     [System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    public class _Page_Views_PurchasedPlan_PurchaseAPlanDetails_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.Plan.PlanModel>
+    public class _Page_Views_PurchasedPlan_PurchaseAPlanDetails_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Plan.PlanModel>
     {
         public _Page_Views_PurchasedPlan_PurchaseAPlanDetails_cshtml()
         {

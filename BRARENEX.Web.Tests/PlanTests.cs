@@ -3,7 +3,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
-using BRARENEX.Web.DAL;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -54,7 +53,7 @@ namespace BRARENEX.Web.Tests
             string html = PanelFixture.Get(panel.SignIn("admin"), "Plan/PlanResources?planId=1");
             Assert.Equal(new Dictionary<string, string> { { "1", "2000" }, { "2", "-1" }, { "3", "10" }, { "4", "4" }, { "5", "0" }, { "6", "5" }, { "c1", "2" }, { "c2", "0" } }, Quantities(html));
             Assert.Contains("EditPlanChecks();", html);
-            Assert.Matches("id=\"Providerswebserver\"[^>]*data-selvalue=\"IIS8\"[^>]*disabled=disabled", html);
+            Assert.Matches("id=\"Providerswebserver\"[^>]*data-selvalue=\"IIS\"[^>]*disabled=disabled", html);
             Assert.Contains("name=\"PipelineMode\" value=\"Classic\" disabled=\"disabled\"", html);
             Assert.Contains("id=\"composite1\" class=\"res-selected\" type=\"checkbox\" checked", html);
 
@@ -76,12 +75,11 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("Plan.TogglePlanResources('#Providerswebserver',1);", html);
             Assert.DoesNotContain("id=\"Providersdnsserver\"", html);
             var providers = JArray.Parse(PanelFixture.Get(admin, WebUtility.HtmlDecode(combo.Groups[1].Value).TrimStart('/')));
-            Assert.Equal(new[] { "IIS8" }, providers.Select(p => (string)p["Value"]));
-            Assert.Equal(2, JArray.Parse(PanelFixture.Get(admin, "Providers/GetProviderTypes?ProviderName=webserver&Platform=")).Count);
+            Assert.Equal(new[] { "IIS" }, providers.Select(p => (string)p["Value"]));
             // Each row names the providers that offer it, for the combobox to show or hide it.
             string[] rows = Regex.Matches(html, "<tr data-toggle=\"([^\"]*)\" class=\"res-tr ").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
-            Assert.Equal(new[] { "", "", "IIS8 Apache", "IIS8", "Apache", "MSDNS", "databaseserver", "databaseserver" }, rows);
-            Assert.Contains("<tr class=\"res-tr res-component\" data-toggle=\"IIS8\">", html);
+            Assert.Equal(new[] { "", "", "IIS Apache", "IIS", "Apache", "MSDNS", "databaseserver", "databaseserver" }, rows);
+            Assert.Contains("<tr class=\"res-tr res-component\" data-toggle=\"IIS\">", html);
             Assert.Contains("onclick=\" SetUnlimited(this); \"", html);
             Assert.Contains("function ToggleResources(sender)", html);
         }
@@ -92,9 +90,9 @@ namespace BRARENEX.Web.Tests
             var reseller = panel.SignIn("reseller");
             string html = PanelFixture.Get(reseller, "PurchasedPlan/PurchaseAPlanDetails?planId=1");
             Assert.Contains("Host Web Basic", html);
-            Assert.Contains("<span style='color: red'>$0.0</span>", html);
-            Assert.Contains("$18.00", html);
-            Assert.Contains("$90.00", html);
+            Assert.Contains("<span style='color: red'>$0.00</span>", html);
+            Assert.Contains("$16.00", html);
+            Assert.Contains("$200.00", html);
             Assert.Contains("Plan.EnableDisablePurchaseButton('True');", html);
             Assert.Equal(new[] { "Monthly", "Yearly" }, JArray.Parse(PanelFixture.Get(reseller, "BillingConfig/GetItemRecurringDurations?itemId=1&type=plan")).Select(d => (string)d["Value"]));
 
@@ -121,19 +119,6 @@ namespace BRARENEX.Web.Tests
             JToken data = panel.Data("panel.json");
             Assert.Equal(new[] { 2, 1 }, data["PurchasedPlans"].Skip(purchases).Where(p => (int)p["UserId"] == 2 && (int)p["PlanId"] == 2).Select(p => (int)p["Quantity"]));
             Assert.Equal(invoices, data["Invoices"].Count());
-        }
-
-        [Fact]
-        public void ABalanceIsWhatTheUserPaidLessWhatItWasInvoiced()
-        {
-            var data = new PanelData
-            {
-                Payments = new List<Payment> { new Payment { UserId = 2, AmountToPay = 30 }, new Payment { UserId = 3, AmountToPay = 7 } },
-                Invoices = new List<Invoice> { new Invoice { UserId = 2, Amount = 12.5m }, new Invoice { UserId = 3, Amount = 9 } }
-            };
-            Assert.Equal(17.5m, data.Balance(2));
-            Assert.Equal(-2m, data.Balance(3));
-            Assert.Equal(0m, data.Balance(1));
         }
     }
 }

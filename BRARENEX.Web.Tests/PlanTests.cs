@@ -89,7 +89,7 @@ namespace BRARENEX.Web.Tests
         {
             var reseller = panel.SignIn("reseller");
             string html = PanelFixture.Get(reseller, "PurchasedPlan/PurchaseAPlanDetails?planId=1");
-            Assert.Contains("Host Web Basic", html);
+            Assert.Contains("Host Basic", html);
             Assert.Contains("<span style='color: red'>$0.00</span>", html);
             Assert.Contains("$16.00", html);
             Assert.Contains("$200.00", html);

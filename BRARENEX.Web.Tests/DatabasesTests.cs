@@ -86,6 +86,7 @@ namespace BRARENEX.Web.Tests
             Assert.Equal("SQL2019", (string)JArray.Parse(PanelFixture.Get(client, "Database/GetDatabaseInstances?serverRoleId=11")).Single()["Value"]);
             Assert.DoesNotContain(JArray.Parse(PanelFixture.Get(client, "Websites/GetAllWebsites?term=site")), w => (string)w["value"] == "reseller-site.example");
             Assert.Contains("value=\"carl_app\"", PanelFixture.Get(client, "Database/ListDatabaseUsersPartialView?websiteId=1"));
+            Assert.Equal(new[] { 1, 2 }, JArray.Parse(PanelFixture.Get(client, "Database/GetUserCResources?userId=3")).Select(r => (int)r["Value"]));
 
             string[] form = { "DatabaseId=0", "WebsiteId=1", "WebsiteName=carlclient.example", "Provider=mssql", "ServerRoleId=11", "InstanceName=SQL2019",
                 "CResourceId=", "DataFileSize=200", "LogFileSize=", "DatabaseName=carl_added", "DatabaseUserList=carl_app", "WebSiteDashBoard=False" };
@@ -100,7 +101,18 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("already exists", PostForm(client, "Database/SetDatabase?Length=8", form));
             Assert.StartsWith("Layout.ShowMainStatusMsg(0", PostForm(client, "Database/SetDatabase", form.Select(f => f.StartsWith("DatabaseName=") ? "DatabaseName=" : f).ToArray()));
             Assert.StartsWith("Layout.ShowMainStatusMsg(0", PostForm(client, "Database/SetDatabase", form.Select(f => f.StartsWith("DatabaseName=") ? "DatabaseName=carl_x" : f.StartsWith("WebsiteId=") ? "WebsiteId=3" : f).ToArray()));
+            Assert.Contains("custom resources", PostForm(client, "Database/SetDatabase", form.Select(f => f.StartsWith("DatabaseName=") ? "DatabaseName=carl_x" : f.StartsWith("CResourceId=") ? "CResourceId=99" : f).ToArray()));
             Assert.Single(panel.Data("panel.json")["Databases"], b => ((string)b["DatabaseName"]).StartsWith("carl_added") || (string)b["DatabaseName"] == "carl_x");
+        }
+
+        [Fact]
+        public void StatsShowTheDatabasesInUseAgainstThePlansLimits()
+        {
+            string stats = PanelFixture.Get(panel.SignIn("client"), "Resources/GetResourcesStats?serverRole=DATABASESERVER&param=sqlserverdb%2Cmysqldb%2Csqlmaxdatafilesize");
+            Assert.Matches("SQL Server databases</span> <strong class=\"stat-value\">\\d+ / 4<", stats);
+            Assert.Matches("MySQL databases</span> <strong class=\"stat-value\">\\d+ / 3<", stats);
+            Assert.Matches("\\d+ / 1000<", stats);
+            Assert.Contains("0 / Unlimited", PanelFixture.Get(panel.SignIn("admin"), "Resources/GetResourcesStats?serverRole=DATABASESERVER&param=mysqldb"));
         }
 
         [Fact]

@@ -37,7 +37,7 @@ namespace BRARENEX.Web.Tests
         public void ANewPlanOrAnUnknownOneShowsTheCataloguesDefaults()
         {
             var reseller = panel.SignIn("reseller");
-            var defaults = new Dictionary<string, string> { { "1", "1000" }, { "2", "10000" }, { "3", "5" }, { "4", "2" }, { "5", "3" }, { "6", "5" }, { "c1", "0" }, { "c2", "0" } };
+            var defaults = new Dictionary<string, string> { { "1", "1000" }, { "2", "10000" }, { "3", "5" }, { "4", "2" }, { "5", "3" }, { "6", "5" }, { "11", "2" }, { "12", "2" }, { "13", "500" }, { "14", "200" }, { "c1", "0" }, { "c2", "0" } };
             string html = PanelFixture.Get(reseller, "Plan/PlanResources");
             Assert.Equal(defaults, Quantities(html));
             Assert.Contains("General resources", html);
@@ -51,7 +51,7 @@ namespace BRARENEX.Web.Tests
         public void AnOwnPlanShowsItsResourcesAndIsLockedOnceSold()
         {
             string html = PanelFixture.Get(panel.SignIn("admin"), "Plan/PlanResources?planId=1");
-            Assert.Equal(new Dictionary<string, string> { { "1", "2000" }, { "2", "-1" }, { "3", "10" }, { "4", "4" }, { "5", "0" }, { "6", "5" }, { "c1", "2" }, { "c2", "0" } }, Quantities(html));
+            Assert.Equal(new Dictionary<string, string> { { "1", "2000" }, { "2", "-1" }, { "3", "10" }, { "4", "4" }, { "5", "0" }, { "6", "5" }, { "11", "0" }, { "12", "0" }, { "13", "0" }, { "14", "0" }, { "c1", "2" }, { "c2", "0" } }, Quantities(html));
             Assert.Contains("EditPlanChecks();", html);
             Assert.Matches("id=\"Providerswebserver\"[^>]*data-selvalue=\"IIS\"[^>]*disabled=disabled", html);
             Assert.Contains("name=\"PipelineMode\" value=\"Classic\" disabled=\"disabled\"", html);
@@ -78,7 +78,7 @@ namespace BRARENEX.Web.Tests
             Assert.Equal(new[] { "IIS" }, providers.Select(p => (string)p["Value"]));
             // Each row names the providers that offer it, for the combobox to show or hide it.
             string[] rows = Regex.Matches(html, "<tr data-toggle=\"([^\"]*)\" class=\"res-tr ").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
-            Assert.Equal(new[] { "", "", "IIS Apache", "IIS", "Apache", "MSDNS", "databaseserver", "databaseserver" }, rows);
+            Assert.Equal(new[] { "", "", "mssql", "mysql", "mssql", "mssql", "IIS Apache", "IIS", "Apache", "MSDNS", "databaseserver", "databaseserver" }, rows);
             Assert.Contains("<tr class=\"res-tr res-component\" data-toggle=\"IIS\">", html);
             Assert.Contains("onclick=\" SetUnlimited(this); \"", html);
             Assert.Contains("function ToggleResources(sender)", html);

@@ -5,7 +5,9 @@ using System.Web;
 using System.Web.Mvc;
 using BRARENEX.Web.Common;
 using BRARENEX.Web.DAL;
+using BRARENEX.Web.Models.CResource;
 using BRARENEX.Web.Models.Databases;
+using BRARENEX.Web.Models.Plan;
 using BRARENEX.Web.Models.Shared;
 using BRARENEX.Web.Stubs;
 
@@ -161,6 +163,21 @@ namespace BRARENEX.Web.Controllers
             return Json(names.Select(n => new { Value = n, Text = n }), JsonRequestBehavior.AllowGet);
         }
 
+        /// <summary>The SQL Server custom resources that a user in scope (the signed-in one when 0) has through the plans it bought.</summary>
+        public JsonResult GetUserCResources(int userId = 0)
+        {
+            var resources = DataStore.Read(d => UserCResources(d, userId == 0 ? SessionObjects.ConditionLoginedUserId : userId));
+            return Json(resources.Select(r => new { Value = r.CompositeResourceId, Text = r.DisplayName }), JsonRequestBehavior.AllowGet);
+        }
+
+        private static List<CResourceModel> UserCResources(PanelData d, int userId)
+        {
+            if (!SessionObjects.InScope(d, userId)) return new List<CResourceModel>();
+            var ids = d.PurchasedPlans.Where(p => p.UserId == userId).SelectMany(p => d.Plans.Where(plan => plan.PlanId == p.PlanId))
+                .SelectMany(plan => plan.Resources ?? new List<PlanResourceModel>()).Where(r => r.IsComposite).Select(r => r.ResourceId).ToList();
+            return d.CompositeResources.Where(c => ids.Contains(c.CompositeResourceId) && c.CategoryName == "databaseserver").ToList();
+        }
+
         /// <summary>The database users grid: a page of the users in scope that match the search, or the one row DatabaseUserId for refreshRow.</summary>
         public ActionResult ListDatabaseUsers(string DatabaseUserName, string Provider, string OwnerName, string SortBy, string SortOrder,
             int CurrentPage = 1, bool refreshRow = false, int DatabaseUserId = 0)
@@ -312,6 +329,7 @@ namespace BRARENEX.Web.Controllers
             Website site = DataStore.Read(d => d.Websites.FirstOrDefault(w => SessionObjects.InScope(d, w.OwnerId)
                 && (model.WebsiteId > 0 ? w.WebsiteId == model.WebsiteId : string.Equals(w.WebsiteName, model.WebsiteName.Trim(), StringComparison.OrdinalIgnoreCase))));
             if (site == null) throw new InvalidOperationException(T("WebsiteNotFound"));
+            CheckCResource(model.CResourceId, site.OwnerId);
             bool sized = model.Provider == "mssql" && !model.CResourceId.HasValue;
             var record = new Database
             {
@@ -340,6 +358,7 @@ namespace BRARENEX.Web.Controllers
             if (record == null) throw new InvalidOperationException(T("DatabaseNotFound"));
             if (record.Provider == "mssql")
             {
+                CheckCResource(model.CResourceId, record.OwnerId);
                 bool sized = !model.CResourceId.HasValue;
                 OnInstance(record, i => { i.SetSizes(record.DatabaseName, sized ? model.DataFileSize : null, sized ? model.LogFileSize : null); return 0; });
                 DataStore.Write(d =>
@@ -352,6 +371,15 @@ namespace BRARENEX.Web.Controllers
                 });
             }
             return record;
+        }
+
+        /// <summary>A custom resource must be one that the database's owner has.</summary>
+        private static void CheckCResource(int? cResourceId, int ownerId)
+        {
+            if (cResourceId.HasValue && !DataStore.Read(d => UserCResources(d, ownerId)).Any(c => c.CompositeResourceId == cResourceId))
+            {
+                throw new InvalidOperationException(T("CResourceNotFound"));
+            }
         }
 
         private DatabaseUser NewDatabaseUser(DatabaseUserModel model)

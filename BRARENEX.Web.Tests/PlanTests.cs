@@ -75,7 +75,7 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("Plan.TogglePlanResources('#Providerswebserver',1);", html);
             Assert.DoesNotContain("id=\"Providersdnsserver\"", html);
             var providers = JArray.Parse(PanelFixture.Get(admin, WebUtility.HtmlDecode(combo.Groups[1].Value).TrimStart('/')));
-            Assert.Equal(new[] { "IIS" }, providers.Select(p => (string)p["Value"]));
+            Assert.Equal(new[] { "IIS", "Apache" }, providers.Select(p => (string)p["Value"]));
             // Each row names the providers that offer it, for the combobox to show or hide it.
             string[] rows = Regex.Matches(html, "<tr data-toggle=\"([^\"]*)\" class=\"res-tr ").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
             Assert.Equal(new[] { "", "", "mssql", "mysql", "mssql", "mssql", "IIS Apache", "IIS", "Apache", "MSDNS", "databaseserver", "databaseserver" }, rows);

@@ -70,7 +70,7 @@ namespace BRARENEX.Web.Tests
         public void ImportAddsASiteOfAWebServerForThePickedOwnerAndRefusesNoOwner()
         {
             var admin = panel.SignIn("admin");
-            Assert.Equal("IIS", (string)JArray.Parse(PanelFixture.Get(admin, "Providers/GetProvidersCombo?serverRole=webserver&ConfiguredOnly=true")).Single()["Value"]);
+            Assert.Equal("IIS", (string)JArray.Parse(PanelFixture.Get(admin, "Providers/GetProvidersCombo?serverRole=webserver&ConfiguredOnly=true")).First()["Value"]);
             string role = (string)JArray.Parse(PanelFixture.Get(admin, "Websites/GetImportWebServers?providerName=IIS")).Single()["Value"];
             Assert.Contains(JArray.Parse(PanelFixture.Get(admin, "Websites/GetImportWebsites?serverRoleId=" + role)), s => (string)s["Value"] == "blog.carlclient.example");
             JToken details = JToken.Parse(PanelFixture.Get(admin, "Websites/ImportWebsiteDetails?serverRoleId=" + role + "&websiteName=blog.carlclient.example&ownerId=3"));

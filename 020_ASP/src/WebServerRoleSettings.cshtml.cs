@@ -11,11 +11,9 @@ namespace ASP
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
-    using System.Web.WebPages.Html;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Controllers;
-    using BRARENEX.Web.Models.OSUsers;
     using BRARENEX.Web.Models.ServerRoles;
     
     #line 3 "..\..\Views\ServerRoles\WebServerRoleSettings.cshtml"
@@ -40,7 +38,6 @@ namespace ASP
     #line hidden
     
     #line 7 "..\..\Views\ServerRoles\WebServerRoleSettings.cshtml"
-    using System.Web.Script.Serialization;
     
     #line default
     #line hidden
@@ -1210,6 +1207,20 @@ WriteLiteral(">\r\n                    <thead>\r\n                        <tr>\r
             #line hidden
 WriteLiteral("</b></th>\r\n");
 
+
+            
+            #line default
+            #line hidden
+WriteLiteral("                            <th><b>");
+
+            
+            #line 275 "..\..\Views\ServerRoles\WebServerRoleSettings.cshtml"
+                              Write(Localizer.T(Html, "web-server", "PHPFilterPath"));
+
+            
+            #line default
+            #line hidden
+WriteLiteral("</b></th>\r\n");
             
             #line 270 "..\..\Views\ServerRoles\WebServerRoleSettings.cshtml"
                              switch (platformImageURL.ToUpper())
@@ -1234,20 +1245,6 @@ WriteLiteral("</b></th>\r\n");
             #line 273 "..\..\Views\ServerRoles\WebServerRoleSettings.cshtml"
                                     break;
                             }
-
-            
-            #line default
-            #line hidden
-WriteLiteral("                            <th><b>");
-
-            
-            #line 275 "..\..\Views\ServerRoles\WebServerRoleSettings.cshtml"
-                              Write(Localizer.T(Html, "web-server", "PHPFilterPath"));
-
-            
-            #line default
-            #line hidden
-WriteLiteral("</b></th>\r\n");
 
             
             #line 276 "..\..\Views\ServerRoles\WebServerRoleSettings.cshtml"
@@ -1660,7 +1657,7 @@ WriteLiteral("\r\n\r\n\r\n");
             #line hidden
             
             #line 365 "..\..\Views\ServerRoles\WebServerRoleSettings.cshtml"
-            Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "web-server", "FastCGI"), Html.CheckBox("fastcgienabled", "true"), null, false, Localizer.T(Html, "web-server", "Enable")));
+            Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "web-server", "FastCGI"), Html.CheckBox("fastcgienabled", true), null, false, Localizer.T(Html, "web-server", "Enable")));
 
             
             #line default

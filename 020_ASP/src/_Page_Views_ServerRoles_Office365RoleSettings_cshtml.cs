@@ -11,7 +11,7 @@ namespace ASP {
     using System.Web.WebPages;
     
     
-    public class _Page_Views_ServerRoles_Office365RoleSettings_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.ServerRoles.Office365ServerRole> {
+    public class _Page_Views_ServerRoles_Office365RoleSettings_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.ServerRoles.Office365ServerRole> {
         
         public _Page_Views_ServerRoles_Office365RoleSettings_cshtml() {
         }
@@ -54,7 +54,7 @@ Write(Html.Hidden("serverConnection", "false"));
 Write(Html.Hidden("adConnection", "false"));
 
             // The Save label is fetched once here and written into the submit button further down.
-            string msg = @HC.Web.Common.Localizer.T(Html, "office365-server", "Save");
+            string msg = @BRARENEX.Web.Common.Localizer.T(Html, "office365-server", "Save");
             // Defaults are applied before the text boxes render so a new role shows the public
             // endpoints. Only a null or empty value is replaced; a whitespace-only value is kept
             // as entered.
@@ -70,7 +70,7 @@ WriteLiteral(" class=\"section-heading\"");
 
 WriteLiteral(">");
 
-Write(HC.Web.Common.Localizer.T(Html, "office365-server", "GeneralSettings"));
+Write(BRARENEX.Web.Common.Localizer.T(Html, "office365-server", "GeneralSettings"));
 
 WriteLiteral("</h3>\r\n");
 
@@ -83,7 +83,7 @@ WriteLiteral(">\r\n");
 WriteLiteral("        ");
 
 Write(SharedHelpers.RenderFormRow(
-                @HC.Web.Common.Localizer.T(Html, "office365-server", "MailServerType"),
+                @BRARENEX.Web.Common.Localizer.T(Html, "office365-server", "MailServerType"),
                 Html.DropDownListFor(x => x.SelectedOffice365ServerType, Model.Office365ServerTypes, new { @class = "form-control SelectBox SpinnerBg ADbuttonStateChanger"  })
                 , null, false, "", "", "", ""));
 
@@ -99,14 +99,14 @@ WriteLiteral(" class=\"section-heading\"");
 
 WriteLiteral("> ");
 
-Write(HC.Web.Common.Localizer.T(Html, "office365-server", "PartnerServiceSettings"));
+Write(BRARENEX.Web.Common.Localizer.T(Html, "office365-server", "PartnerServiceSettings"));
 
 WriteLiteral(" </h3>\r\n");
 
 WriteLiteral("            ");
 
 Write(SharedHelpers.RenderFormRow(
-                @HC.Web.Common.Localizer.T(Html, "office365-server", "Authority"),
+                @BRARENEX.Web.Common.Localizer.T(Html, "office365-server", "Authority"),
                 Html.TextBoxFor(model => model.Authority, new { @class = "form-control mandatory" }),
                 Html.ValidationMessageFor(model => model.Authority), true, "", "", "", ""));
 
@@ -115,7 +115,7 @@ WriteLiteral("\r\n");
 WriteLiteral("            ");
 
 Write(SharedHelpers.RenderFormRow(
-                @HC.Web.Common.Localizer.T(Html, "office365-server", "APIURL"),
+                @BRARENEX.Web.Common.Localizer.T(Html, "office365-server", "APIURL"),
                 Html.TextBoxFor(model => model.PartnerServiceApiRoot, new { @class = "form-control mandatory" }),
          Html.ValidationMessageFor(model => model.PartnerServiceApiRoot), true, "", "", "", ""));
 
@@ -124,7 +124,7 @@ WriteLiteral("\r\n");
 WriteLiteral("            ");
 
 Write(SharedHelpers.RenderFormRow(
-                @HC.Web.Common.Localizer.T(Html, "office365-server", "DomainSuffix"),
+                @BRARENEX.Web.Common.Localizer.T(Html, "office365-server", "DomainSuffix"),
                 Html.TextBox("DomainSuffix", "onmicrosoft.com", new { @class = "form-control", @readonly = "readonly" }),
                 Html.ValidationMessageFor(model => model.DomainSuffix), true, "", "", "", ""));
 
@@ -134,14 +134,14 @@ WriteLiteral(" class=\"section-heading\"");
 
 WriteLiteral("> ");
 
-Write(HC.Web.Common.Localizer.T(Html, "office365-server", "UserAuthenticationSettings"));
+Write(BRARENEX.Web.Common.Localizer.T(Html, "office365-server", "UserAuthenticationSettings"));
 
 WriteLiteral(" </h3>\r\n");
 
 WriteLiteral("            ");
 
 Write(SharedHelpers.RenderFormRow(
-                @HC.Web.Common.Localizer.T(Html, "office365-server", "AdministratorLogin"),
+                @BRARENEX.Web.Common.Localizer.T(Html, "office365-server", "AdministratorLogin"),
                 Html.TextBoxFor(model => model.CSPUserName, new { @class = "form-control mandatory buttonStateChanger" }),
          Html.ValidationMessageFor(model => model.CSPUserName), false, "", "", "", ""));
 
@@ -150,7 +150,7 @@ WriteLiteral("\r\n");
 WriteLiteral("            ");
 
 Write(SharedHelpers.RenderFormRow(
-               @HC.Web.Common.Localizer.T(Html, "office365-server", "AdministratorPassword"),
+               @BRARENEX.Web.Common.Localizer.T(Html, "office365-server", "AdministratorPassword"),
                Html.EditorFor(model => model.CSPUserPassword, new { @class = "buttonStateChanger" }),
                Html.ValidationMessageFor(model => model.CSPUserPassword), true, "", "", "", ""));
 
@@ -159,7 +159,7 @@ WriteLiteral("\r\n");
 WriteLiteral("            ");
 
 Write(SharedHelpers.RenderFormRow(
-                @HC.Web.Common.Localizer.T(Html, "office365-server", "UserApplicationId"),
+                @BRARENEX.Web.Common.Localizer.T(Html, "office365-server", "UserApplicationId"),
                 Html.TextBoxFor(model => model.UserApplicationId, new { @class = "form-control mandatory" }),
          Html.ValidationMessageFor(model => model.UserApplicationId), true, "", "", "", ""));
 
@@ -169,14 +169,14 @@ WriteLiteral(" class=\"section-heading\"");
 
 WriteLiteral("> ");
 
-Write(HC.Web.Common.Localizer.T(Html, "office365-server", "ApplicationAuthenticationSettings"));
+Write(BRARENEX.Web.Common.Localizer.T(Html, "office365-server", "ApplicationAuthenticationSettings"));
 
 WriteLiteral(" </h3>\r\n");
 
 WriteLiteral("            ");
 
 Write(SharedHelpers.RenderFormRow(
-                @HC.Web.Common.Localizer.T(Html, "office365-server", "SecretKey"),
+                @BRARENEX.Web.Common.Localizer.T(Html, "office365-server", "SecretKey"),
                 Html.TextBoxFor(model => model.ApplicationSecret, new { @class = "form-control mandatory" }),
          Html.ValidationMessageFor(model => model.ApplicationSecret), true, "", "", "", ""));
 
@@ -185,7 +185,7 @@ WriteLiteral("\r\n");
 WriteLiteral("            ");
 
 Write(SharedHelpers.RenderFormRow(
-                @HC.Web.Common.Localizer.T(Html, "office365-server", "PrimaryDomain"),
+                @BRARENEX.Web.Common.Localizer.T(Html, "office365-server", "PrimaryDomain"),
                 Html.TextBoxFor(model => model.ApplicationDomain, new { @class = "form-control mandatory" }),
          Html.ValidationMessageFor(model => model.ApplicationDomain), true, "", "", "", ""));
 
@@ -194,7 +194,7 @@ WriteLiteral("\r\n");
 WriteLiteral("            ");
 
 Write(SharedHelpers.RenderFormRow(
-                @HC.Web.Common.Localizer.T(Html, "office365-server", "ApplicationId"),
+                @BRARENEX.Web.Common.Localizer.T(Html, "office365-server", "ApplicationId"),
                 Html.TextBoxFor(model => model.ApplicationId, new { @class = "form-control mandatory" }),
          Html.ValidationMessageFor(model => model.ApplicationId), true, "", "", "", ""));
 
@@ -208,7 +208,7 @@ WriteLiteral(" class=\"col-sm-4 control-label\"");
 
 WriteLiteral(">");
 
-Write(HC.Web.Common.Localizer.T(Html, "office365-server", "Region"));
+Write(BRARENEX.Web.Common.Localizer.T(Html, "office365-server", "Region"));
 
 WriteLiteral("</label>\r\n                <div");
 
@@ -235,7 +235,7 @@ WriteLiteral(">\r\n");
 
 WriteLiteral("                                        ");
 
-Write(HC.Web.Common.Localizer.T(Html, "office365-server", "Region/Country"));
+Write(BRARENEX.Web.Common.Localizer.T(Html, "office365-server", "Region/Country"));
 
 WriteLiteral("\r\n                                    </th>\r\n                                </tr>\r\n                            </thead>\r\n                            <tbody>\r\n");
 
@@ -331,7 +331,7 @@ WriteLiteral(" class=\"fa fa-plug\"");
 
 WriteLiteral("></i>&nbsp;&nbsp;");
 
-Write(HC.Web.Common.Localizer.T(Html, "office365-server", "CheckConnectivity"));
+Write(BRARENEX.Web.Common.Localizer.T(Html, "office365-server", "CheckConnectivity"));
 
 WriteLiteral("</button>\r\n                </div>\r\n            </div>\r\n        </div>\r\n    \r\n    </div>\r\n");
 
@@ -384,7 +384,7 @@ WriteLiteral(" class=\"fa fa-ban\"");
 
 WriteLiteral("></i> &nbsp;");
 
-Write(HC.Web.Common.Localizer.T(Html, "add-message", "Cancel"));
+Write(BRARENEX.Web.Common.Localizer.T(Html, "add-message", "Cancel"));
 
 WriteLiteral("</button>\r\n        </div>\r\n    </div>\r\n");
 }

@@ -25,5 +25,20 @@ namespace BRARENEX.Web.Controllers
         {
             return GetProviderTypes(serverRole, null, null);
         }
+
+        /// <summary>
+        /// A checkbox named ProvidersListName for each provider type of a role on a platform (Windows, remote, cloud),
+        /// ticked where selectedProviders ("id:true,id:true,...") names it.
+        /// </summary>
+        public ActionResult GetProviderTypesCheckboxListWithModelName(string ProviderName, string Platform, string ProvidersListName, string selectedProviders)
+        {
+            var selected = (selectedProviders ?? "").Split(',').Where(p => p.EndsWith(":true")).Select(p => p.Split(':')[0]).ToList();
+            var items = DataStore.Read(d => d.ProviderTypes
+                .Where(p => string.Equals(p.Role, ProviderName, StringComparison.OrdinalIgnoreCase) && string.Equals(p.Platform, Platform, StringComparison.OrdinalIgnoreCase))
+                .Select(p => new SelectListItem { Value = p.ProviderTypeId.ToString(), Text = p.DisplayName, Selected = selected.Contains(p.ProviderTypeId.ToString()) })
+                .ToList());
+            ViewBag.CheckboxName = ProvidersListName;
+            return PartialView("~/Views/Shared/CheckboxList.cshtml", items);
+        }
     }
 }

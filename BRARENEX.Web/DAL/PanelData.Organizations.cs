@@ -22,6 +22,8 @@ namespace BRARENEX.Web.DAL
         public string ProviderName { get; set; }
         /// <summary>The settings of a webserver role.</summary>
         public WebServerRole WebSettings { get; set; }
+        /// <summary>The settings of an msonline role.</summary>
+        public Office365ServerRole Office365Settings { get; set; }
     }
 
     /// <summary>A hosted organization of one kind (the role code of its server role); also a row of the organization grids.</summary>

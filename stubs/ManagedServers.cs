@@ -23,17 +23,19 @@ namespace BRARENEX.Web.Stubs
     {
         private static readonly object FileLock = new object();
 
-        /// <summary>Reads the server's state, or changes and saves it. An unknown server is an error.</summary>
+        /// <summary>Reads the server's state, or changes it and saves what changed. An unknown server is an error.</summary>
         public static T Call<T>(string serverIp, Func<ServerState, T> command)
         {
             lock (FileLock)
             {
                 string path = HostingEnvironment.MapPath(ConfigurationManager.AppSettings["ServersFile"]);
-                var servers = JsonConvert.DeserializeObject<List<ServerState>>(File.ReadAllText(path));
+                string before = File.ReadAllText(path);
+                var servers = JsonConvert.DeserializeObject<List<ServerState>>(before);
                 ServerState server = servers.FirstOrDefault(s => s.ServerIp == serverIp);
                 if (server == null) throw new InvalidOperationException("Server " + serverIp + " does not answer.");
                 T result = command(server);
-                File.WriteAllText(path, JsonConvert.SerializeObject(servers, Formatting.Indented));
+                string after = JsonConvert.SerializeObject(servers, Formatting.Indented);
+                if (after != before) File.WriteAllText(path, after);
                 return result;
             }
         }

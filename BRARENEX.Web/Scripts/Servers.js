@@ -25,9 +25,11 @@ var Servers = {
         $("#IpLessFtpSite").load(AppRoot + "WebServer/GetFtpServerSites?serverId=" + $("form#WebServer input[name=serverId]").val());
     },
 
-    // The Office 365 form: drops the inputs of the server-type blocks that are hidden, so that they are not posted.
+    // The Office 365 form: drops the inputs of the server-type blocks that are hidden (display: none), so that they are not posted.
     RemoveExchangeExtraValues: function () {
-        $("#ParentDivExchange .exchange2013:hidden, #ParentDivExchange .exchange2016:hidden").find(":input").remove();
+        $("#ParentDivExchange .exchange2013, #ParentDivExchange .exchange2016").filter(function () {
+            return $(this).css("display") == "none";
+        }).find(":input").remove();
     },
 
     // The PHP version row being edited in the add form (none: the form adds a row).

@@ -18,7 +18,7 @@ namespace BRARENEX.Web.Controllers
             {
                 Plan plan = d.Plans.FirstOrDefault(p => p.PlanId == planId && p.OwnerId == me);
                 ViewBag.PlanDetail = plan == null ? new PlanModel() : plan.ToModel(d);
-                return PartialView(new PlanResourcesModel { GeneralResources = d.Resources, CompositeResources = d.CompositeResources });
+                return View(new PlanResourcesModel { GeneralResources = d.Resources, CompositeResources = d.CompositeResources });
             });
         }
     }

@@ -24,7 +24,7 @@ namespace BRARENEX.Web.Controllers
                 ViewBag.CurrentBalance = balance;
                 ViewBag.CreditLimit = me.CreditLimit;
                 ViewBag.AllowedPurchaseLimit = balance + me.CreditLimit;
-                return PartialView(plan.ToModel(d));
+                return View(plan.ToModel(d));
             });
         }
 

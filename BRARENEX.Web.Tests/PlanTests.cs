@@ -41,6 +41,7 @@ namespace BRARENEX.Web.Tests
             string html = PanelFixture.Get(reseller, "Plan/PlanResources");
             Assert.Equal(defaults, Quantities(html));
             Assert.Contains("General resources", html);
+            Assert.Contains("Database server", html);
             Assert.DoesNotContain("EditPlanChecks();", html);
             // The host's plan is not the reseller's own: it gets a new plan's editor.
             Assert.Equal(defaults, Quantities(PanelFixture.Get(reseller, "Plan/PlanResources?planId=1")));

@@ -19,22 +19,23 @@ var Grid = {
         });
     },
 
-    // Appends the next page of rows (GridRows) to the table when the window is scrolled to its end.
+    // Appends the next page of rows (GridRows) to the table when the window is scrolled to its end; the head counts the rows shown.
     NextPage: function (container) {
         var hdn = container.find("#HdnGridDiv");
         var page = parseInt(hdn.attr("data-currentpage"), 10) || 1;
-        if (hdn.attr("data-inprogress") == "1" || page >= parseInt(hdn.attr("data-totalpages"), 10)) return;
+        if (hdn.attr("data-inprogress") == "1" || !(page < parseInt(hdn.attr("data-totalpages"), 10))) return;
         hdn.attr("data-inprogress", "1");
         $.get(Grid.Url(container, "CurrentPage=" + (page + 1)), function (rows) {
             container.find("tbody.MainBody").append(rows);
+            container.find("#SpanRecLoaded").text(container.find("tbody.MainBody > tr").length);
             hdn.attr("data-currentpage", page + 1).attr("data-inprogress", "0");
         });
     },
 
-    // Binds a grid container: paging on scroll, the "show up to" picker and the sort links of the column heads.
+    // Binds a grid container: paging on scroll (while it is on the page), the "show up to" picker and the sort links of the column heads.
     Bind: function (container) {
         $(window).on("scroll", function () {
-            if ($(window).scrollTop() + $(window).height() >= $(document).height() - 50) Grid.NextPage(container);
+            if (container.closest("body").length && $(window).scrollTop() + $(window).height() >= $(document).height() - 50) Grid.NextPage(container);
         });
         container.on("click", "a.PrPage", function (e) {
             e.preventDefault();
@@ -81,3 +82,6 @@ var Grid = {
         });
     }
 };
+
+// A window that the rows do not fill never scrolls: on load and after each request, the bound grids take their next page.
+$(function () { $(document).ajaxStop(function () { $(window).trigger("scroll"); }); $(window).trigger("scroll"); });

@@ -89,3 +89,6 @@ $(function () {
     var grid = $("#HdnGridDiv[data-uri*='Websites/ListWebsites']");
     if (grid.length && !grid.closest(".GridContainer").length) Grid.Bind($("#MainContent").addClass("GridContainer"));
 });
+
+// The virtual directories' and scripting popovers show forms copied from the page's own markup: Bootstrap's sanitizer would strip them.
+$.fn.popover.Constructor.DEFAULTS.sanitize = false;

@@ -62,9 +62,11 @@ var Database = {
         Layout.FillCombobox(select, onComplete);
     },
 
+    // The first server is picked while none is (the picker's first option is empty), so that its instances show at once.
     Instances: function (form) {
-        var select = $(form + " #InstanceName").empty();
-        $.getJSON(AppRoot + "Database/GetDatabaseInstances", { serverRoleId: $(form + " #ServerRoleId").val() }, function (items) {
+        var select = $(form + " #InstanceName").empty(), servers = $(form + " #ServerRoleId");
+        if (!servers.val()) servers.val(servers.find("option[value!='']").first().val());
+        $.getJSON(AppRoot + "Database/GetDatabaseInstances", { serverRoleId: servers.val() }, function (items) {
             $.each(items, function (i, item) { select.append($("<option>").val(item.Value).text(item.Text)); });
         });
     },

@@ -425,16 +425,12 @@ namespace BRARENEX.Web.Controllers
         /// <summary>Runs a row command on a database in scope; a failure, or a foreign id, is IsSuccess false.</summary>
         private JsonResult OnDatabase(int databaseId, Func<Database, string> command)
         {
-            try
+            return Outcome(() =>
             {
                 Database database = DataStore.Read(d => d.Databases.FirstOrDefault(b => b.DatabaseId == databaseId && SessionObjects.InScope(d, b.OwnerId)));
                 if (database == null) throw new InvalidOperationException(T("DatabaseNotFound"));
-                return Json(new { IsSuccess = true, ErrorDescription = command(database) });
-            }
-            catch (InvalidOperationException e)
-            {
-                return Json(new { IsSuccess = false, ErrorDescription = e.Message });
-            }
+                return command(database);
+            });
         }
 
         /// <summary>A call on the instance that holds a database.</summary>

@@ -53,16 +53,12 @@ namespace BRARENEX.Web.Controllers
             var zone = DataStore.Read(d => d.DnsZones.Where(z => z.DnsZoneId == dnsZoneId && SessionObjects.InScope(d, z.OwnerId))
                 .Select(z => new { z.DnsZoneName, d.Servers.First(s => s.ServerId == z.ServerId).ServerIp }).FirstOrDefault());
             if (zone == null) return Outcome(false, Localizer.T(null, "reseller-dns", "DnsZoneNotFound"));
-            try
+            return Outcome(() =>
             {
                 ServerAgent.Call(zone.ServerIp, s => s.DeleteDnsZone(zone.DnsZoneName));
-            }
-            catch (InvalidOperationException e)
-            {
-                return Outcome(false, e.Message);
-            }
-            DataStore.Write(d => d.DnsZones.RemoveAll(z => z.DnsZoneId == dnsZoneId));
-            return Outcome(true, Localizer.T(null, "reseller-dns", "DnsZoneDeleted"));
+                DataStore.Write(d => d.DnsZones.RemoveAll(z => z.DnsZoneId == dnsZoneId));
+                return Localizer.T(null, "reseller-dns", "DnsZoneDeleted");
+            });
         }
 
         /// <summary>The signed-in reseller's name servers, or a new record.</summary>

@@ -66,22 +66,15 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public JsonResult DeleteOrganization(int organizationId)
         {
-            try
+            return Outcome(() => DataStore.Write(d =>
             {
-                DataStore.Write(d =>
-                {
-                    Organization org = d.Organizations.FirstOrDefault(o => o.OrganizationId == organizationId && o.Kind == kind);
-                    if (org == null || !SessionObjects.InScope(d, org.OwnerId)) throw new InvalidOperationException(Text("NotYourOrganization"));
-                    int serverId = d.ServerRoles.First(r => r.ServerRoleId == org.ServerRoleId).ServerId;
-                    ServerAgent.Call(d.Servers.First(s => s.ServerId == serverId).ServerIp, s => s.RemoveOrganization(kind, org.SystemName));
-                    return d.Organizations.Remove(org);
-                });
-            }
-            catch (InvalidOperationException e)
-            {
-                return Outcome(false, e.Message);
-            }
-            return Outcome(true, Text("OrganizationDeleted"));
+                Organization org = d.Organizations.FirstOrDefault(o => o.OrganizationId == organizationId && o.Kind == kind);
+                if (org == null || !SessionObjects.InScope(d, org.OwnerId)) throw new InvalidOperationException(Text("NotYourOrganization"));
+                int serverId = d.ServerRoles.First(r => r.ServerRoleId == org.ServerRoleId).ServerId;
+                ServerAgent.Call(d.Servers.First(s => s.ServerId == serverId).ServerIp, s => s.RemoveOrganization(kind, org.SystemName));
+                d.Organizations.Remove(org);
+                return Text("OrganizationDeleted");
+            }));
         }
 
         /// <summary>How many organizations the user sees, and the sums of the grid's count columns, with the grid's labels.</summary>

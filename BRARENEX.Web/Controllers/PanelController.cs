@@ -21,6 +21,25 @@ namespace BRARENEX.Web.Controllers
             return Json(new { IsSuccess = ok, ErrorDescription = description });
         }
 
+        /// <summary>Runs a command and answers { IsSuccess, ErrorDescription }: the command's message, or a failure's.</summary>
+        protected JsonResult Outcome(Func<string> command)
+        {
+            try
+            {
+                return Outcome(true, command());
+            }
+            catch (InvalidOperationException e)
+            {
+                return Outcome(false, e.Message);
+            }
+        }
+
+        /// <summary>Runs a command and answers { IsSuccess, ErrorDescription }: done, or a failure's message.</summary>
+        protected JsonResult Outcome(Action command, string done)
+        {
+            return Outcome(() => { command(); return done; });
+        }
+
         /// <summary>The answer of a form whose page reads none: a script that shows the status and, on success, closes the dialog.</summary>
         protected JavaScriptResult StatusScript(bool ok, string description)
         {

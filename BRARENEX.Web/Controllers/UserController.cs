@@ -74,7 +74,7 @@ namespace BRARENEX.Web.Controllers
 
         private JsonResult Answer(bool ok, string done)
         {
-            return Json(new { IsSuccess = ok, ErrorDescription = Localizer.T(null, "billing-profile", ok ? done : "ProfileNotFound") });
+            return Outcome(ok, Localizer.T(null, "billing-profile", ok ? done : "ProfileNotFound"));
         }
     }
 }

@@ -268,20 +268,6 @@ namespace BRARENEX.Web.Controllers
             return DataStore.Read(d => d.ServerRoles.First(r => r.ServerRoleId == site.ServerRoleId).WebSettings) ?? new WebServerRole();
         }
 
-        /// <summary>Runs a command and answers { IsSuccess, ErrorDescription }, as the websites' scripts read it.</summary>
-        private JsonResult Outcome(Action command, string done)
-        {
-            try
-            {
-                command();
-                return Json(new { IsSuccess = true, ErrorDescription = done });
-            }
-            catch (InvalidOperationException e)
-            {
-                return Json(new { IsSuccess = false, ErrorDescription = e.Message });
-            }
-        }
-
         private static string T(string group, string key)
         {
             return Localizer.T(null, group, key);

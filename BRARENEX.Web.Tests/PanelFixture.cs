@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
 using System.Threading;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -92,6 +93,16 @@ namespace BRARENEX.Web.Tests
         public JToken Data(string file)
         {
             return JToken.Parse(File.ReadAllText(Path.Combine(Root, "App_Data", file)));
+        }
+
+        /// <summary>Changes a data file of the running panel's copy, as records stored by other means would.</summary>
+        public void Edit(string file, Action<JToken> change)
+        {
+            string path = Path.Combine(Root, "App_Data", file);
+            var keep = new JsonSerializerSettings { FloatParseHandling = FloatParseHandling.Decimal, DateParseHandling = DateParseHandling.None };
+            JToken data = JsonConvert.DeserializeObject<JToken>(File.ReadAllText(path), keep);
+            change(data);
+            File.WriteAllText(path, JsonConvert.SerializeObject(data, Formatting.Indented));
         }
 
         public void Dispose()

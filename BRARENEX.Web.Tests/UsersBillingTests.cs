@@ -49,6 +49,17 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("Billing profiles of&nbsp;\"reseller\"", resellers);
             Assert.Equal(new[] { "Full name", "Card type", "Expiry date" }, Headers(resellers));
 
+            // A stored name is shown as text in the breadcrumb, not as markup.
+            panel.Edit("panel.json", d => d["Users"].First(u => (int)u["UserId"] == 4)["UserName"] = "<b>reseller2</b>");
+            try
+            {
+                Assert.Contains("Billing profiles of&nbsp;\"&lt;b&gt;reseller2&lt;/b&gt;\"", PanelFixture.Get(admin, "User/BillingProfiles?UserId=4"));
+            }
+            finally
+            {
+                panel.Edit("panel.json", d => d["Users"].First(u => (int)u["UserId"] == 4)["UserName"] = "reseller2");
+            }
+
             string sorted = PanelFixture.Get(panel.SignIn("reseller"), "User/ListBillingProfiles?UserId=2&SortBy=FullName&SortOrder=desc");
             Assert.Equal(new[] { "6", "2" }, Rows(sorted, "BillingProfileId"));
             Assert.Equal(new[] { "Full name", "Card type", "Expiry date" }, Headers(sorted));

@@ -54,7 +54,7 @@ WriteLiteral("\r\n");
     }
     else
     {
-        Model.BredCrums = new List<string> { Localizer.T(Html, "user-manager", "Quick-Link1-ManageUsers"), "<a href=\"" + Url.Action("index", "user") + "\" class=\"right-pan font\">" + Localizer.T(Html, "user-manager", "Quick-Link1-MyUser") + "</a>", Localizer.T(Html, "billing-profile", "Quick-Link1-BillingProfile") + "&nbsp;"  + "\"" + this.Model.UserName  + "\"" };
+        Model.BredCrums = new List<string> { Localizer.T(Html, "user-manager", "Quick-Link1-ManageUsers"), "<a href=\"" + Url.Action("index", "user") + "\" class=\"right-pan font\">" + Localizer.T(Html, "user-manager", "Quick-Link1-MyUser") + "</a>", Localizer.T(Html, "billing-profile", "Quick-Link1-BillingProfile") + "&nbsp;"  + "\"" + Html.Encode(this.Model.UserName)  + "\"" };
     }
 
             

@@ -89,6 +89,17 @@ namespace BRARENEX.Web.Tests
             Assert.Matches("Support plan expired\\s*</h2>\\s*<small> Linux01 \\(192.0.2.13\\) \\[30 Jun 2026\\]</small>", html);
             Assert.DoesNotContain("Primary (192.0.2.10)", html);
             Assert.DoesNotContain("Mail01 (192.0.2.11)", html);
+
+            // A stored role name goes into the chart's script as one string, whatever it holds.
+            panel.Edit("panel.json", d => ((JArray)d["Servers"][0]["Roles"]).Add("a\"</script>"));
+            try
+            {
+                Assert.Contains("\"a\\\"\\u003c/script\\u003e\"", PanelFixture.Get(panel.SignIn("admin"), ""));
+            }
+            finally
+            {
+                panel.Edit("panel.json", d => ((JArray)d["Servers"][0]["Roles"]).Last.Remove());
+            }
         }
 
         [Fact]

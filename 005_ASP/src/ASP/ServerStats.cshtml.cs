@@ -293,10 +293,9 @@ namespace ASP
             IEnumerable<BRARENEX.Web.Models.Shared.ServerRoleStatsModel> roleStats = (Model != null && Model.ServerRolesStats != null)
                 ? Model.ServerRolesStats
                 : Enumerable.Empty<BRARENEX.Web.Models.Shared.ServerRoleStatsModel>();
-            // Labels and counts go out through Html.Raw inside a JavaScript array, so RoleName is
-            // not HTML-encoded, and a double quote in a name ends the string literal early. Two
-            // roles "Web" and "Mail" give "Web","Mail".
-            string roleLabels = string.Join(",", roleStats.Select(x => "\"" + x.RoleName + "\""));
+            // Labels and counts go out through Html.Raw inside a JavaScript array, so each RoleName is
+            // written as a JavaScript string literal. Two roles "Web" and "Mail" give "Web","Mail".
+            string roleLabels = string.Join(",", roleStats.Select(x => System.Web.HttpUtility.JavaScriptStringEncode(x.RoleName, true)));
             // Counts keep the same order as the labels, so the n-th count belongs to the n-th
             // label, e.g. 3,1.
             string roleCounts = string.Join(",", roleStats.Select(x => x.Count));

@@ -88,9 +88,14 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("value=\"carl_app\"", PanelFixture.Get(client, "Database/ListDatabaseUsersPartialView?websiteId=1"));
             Assert.Equal(new[] { 1, 2 }, JArray.Parse(PanelFixture.Get(client, "Database/GetUserCResources?userId=3")).Select(r => (int)r["Value"]));
 
-            string[] form = { "DatabaseId=0", "WebsiteId=1", "WebsiteName=carlclient.example", "Provider=mssql", "ServerRoleId=11", "InstanceName=SQL2019",
+            string token = PanelFixture.Token(PanelFixture.Get(client, "Database/AddDatabase"));
+            Assert.NotEmpty(token);
+            string[] form = { "__RequestVerificationToken=" + token, "DatabaseId=0", "WebsiteId=1", "WebsiteName=carlclient.example", "Provider=mssql", "ServerRoleId=11", "InstanceName=SQL2019",
                 "CResourceId=", "DataFileSize=200", "LogFileSize=", "DatabaseName=carl_added", "DatabaseUserList=carl_app", "WebSiteDashBoard=False" };
-            Assert.StartsWith("Layout.ShowMainStatusMsg(1", PostForm(client, "Database/SetDatabase?Length=8", form));
+            // Without the form's anti-forgery token nothing is created.
+            Assert.False(client.PostAsync("Database/SetDatabase", new FormUrlEncodedContent(form.Skip(1).Select(f => f.Split('=')).ToDictionary(p => p[0], p => p[1]))).Result.IsSuccessStatusCode);
+            Assert.Null(Database("carl_added"));
+            Assert.StartsWith("Layout.ShowMainStatusMsg(1", PostForm(client, "Database/SetDatabase", form));
             JToken added = Database("carl_added");
             Assert.Equal(3, (int)added["OwnerId"]);
             Assert.Equal(200, (int)added["DataFileSize"]);
@@ -98,7 +103,7 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("carl_added", Names(PanelFixture.Get(client, "Database/ListDatabases?refreshRow=true&addNewRow=true&DatabaseId=" + added["DatabaseId"])));
 
             // A name taken on the instance, an empty name and a website out of scope are refused, and nothing is stored.
-            Assert.Contains("already exists", PostForm(client, "Database/SetDatabase?Length=8", form));
+            Assert.Contains("already exists", PostForm(client, "Database/SetDatabase", form));
             Assert.StartsWith("Layout.ShowMainStatusMsg(0", PostForm(client, "Database/SetDatabase", form.Select(f => f.StartsWith("DatabaseName=") ? "DatabaseName=" : f).ToArray()));
             Assert.StartsWith("Layout.ShowMainStatusMsg(0", PostForm(client, "Database/SetDatabase", form.Select(f => f.StartsWith("DatabaseName=") ? "DatabaseName=carl_x" : f.StartsWith("WebsiteId=") ? "WebsiteId=3" : f).ToArray()));
             Assert.Contains("custom resources", PostForm(client, "Database/SetDatabase", form.Select(f => f.StartsWith("DatabaseName=") ? "DatabaseName=carl_x" : f.StartsWith("CResourceId=") ? "CResourceId=99" : f).ToArray()));
@@ -122,12 +127,13 @@ namespace BRARENEX.Web.Tests
             string form = PanelFixture.Get(client, "Database/AddDatabase?databaseId=2");
             Assert.Contains("value=\"carl_blog\"", form);
             Assert.Contains("[value='']", form);
-            Assert.StartsWith("Layout.ShowMainStatusMsg(1", PostForm(client, "Database/SetDatabase", "DatabaseId=2", "DatabaseName=carl_blog", "WebsiteName=client-two.example", "DataFileSize=300", "LogFileSize=50"));
+            string token = "__RequestVerificationToken=" + PanelFixture.Token(form);
+            Assert.StartsWith("Layout.ShowMainStatusMsg(1", PostForm(client, "Database/SetDatabase", token, "DatabaseId=2", "DatabaseName=carl_blog", "WebsiteName=client-two.example", "DataFileSize=300", "LogFileSize=50"));
             JToken onServer = Instance("SQL2019")["Databases"].First(d => (string)d["Name"] == "carl_blog");
             Assert.Equal(300, (int)onServer["DataFileSize"]);
             Assert.Equal(50, (int)Database("carl_blog")["LogFileSize"]);
             Assert.Equal(HttpStatusCode.NotFound, client.GetAsync("Database/AddDatabase?databaseId=5").Result.StatusCode);
-            Assert.StartsWith("Layout.ShowMainStatusMsg(0", PostForm(client, "Database/SetDatabase", "DatabaseId=5", "DatabaseName=rita_crm", "WebsiteName=x", "DataFileSize=1"));
+            Assert.StartsWith("Layout.ShowMainStatusMsg(0", PostForm(client, "Database/SetDatabase", token, "DatabaseId=5", "DatabaseName=rita_crm", "WebsiteName=x", "DataFileSize=1"));
             Assert.Equal(1000, (int)Database("rita_crm")["DataFileSize"]);
         }
 
@@ -172,13 +178,13 @@ namespace BRARENEX.Web.Tests
         public void AddDatabaseUserMakesTheLoginForThePickedOwnerAndGrantsItsDatabases()
         {
             var admin = panel.SignIn("admin");
-            string token = Regex.Match(PanelFixture.Get(admin, "Database/AddDatabaseUser"), "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]*)\"").Groups[1].Value;
+            string token = PanelFixture.Token(PanelFixture.Get(admin, "Database/AddDatabaseUser"));
             Assert.Contains("value=\"carl_wp\"", PanelFixture.Get(admin, "Database/ListDatabasesPartialView?userId=3"));
             string[] form = { "__RequestVerificationToken=" + token, "OwnerId=3", "CreateForMe=false", "Provider=mysql", "ServerRoleId=12", "InstanceName=MySQL80",
                 "DatabaseUserName=carl_reader", "Password=Read-2026!x", "ConfirmPassword=Read-2026!x", "DatabaseList=carl_wp" };
             Assert.StartsWith("Layout.ShowMainStatusMsg(0, \"The passwords do not match.",
-                PostForm(admin, "Database/SetDatabaseUser?Length=8", form.Select(f => f.StartsWith("ConfirmPassword=") ? "ConfirmPassword=other" : f).ToArray()));
-            Assert.StartsWith("Layout.ShowMainStatusMsg(1", PostForm(admin, "Database/SetDatabaseUser?Length=8", form));
+                PostForm(admin, "Database/SetDatabaseUser", form.Select(f => f.StartsWith("ConfirmPassword=") ? "ConfirmPassword=other" : f).ToArray()));
+            Assert.StartsWith("Layout.ShowMainStatusMsg(1", PostForm(admin, "Database/SetDatabaseUser", form));
             Assert.Equal(3, (int)panel.Data("panel.json")["DatabaseUsers"].Single(u => (string)u["DatabaseUserName"] == "carl_reader")["OwnerId"]);
             JToken login = Instance("MySQL80")["Logins"].Single(l => (string)l["Name"] == "carl_reader");
             Assert.Equal("Read-2026!x", (string)login["Password"]);
@@ -191,7 +197,7 @@ namespace BRARENEX.Web.Tests
             var reseller = panel.SignIn("reseller");
             string form = PanelFixture.Get(reseller, "Database/AddDatabaseUser?databaseUserId=3");
             Assert.Contains("value=\"rita_admin\"", form);
-            string token = Regex.Match(form, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]*)\"").Groups[1].Value;
+            string token = PanelFixture.Token(form);
             Assert.StartsWith("Layout.ShowMainStatusMsg(1", PostForm(reseller, "Database/SetDatabaseUser", "__RequestVerificationToken=" + token,
                 "DatabaseUserId=3", "DatabaseUserName=rita_admin", "Password=New-2026!x", "ConfirmPassword=New-2026!x"));
             Assert.Equal("New-2026!x", (string)Instance("SQL2019")["Logins"].Single(l => (string)l["Name"] == "rita_admin")["Password"]);
@@ -215,18 +221,24 @@ namespace BRARENEX.Web.Tests
         {
             Assert.Equal(HttpStatusCode.Forbidden, panel.SignIn("client").GetAsync("Database/ImportDatabases").Result.StatusCode);
             var reseller = panel.SignIn("reseller");
-            Assert.Contains("importdatabases2", PanelFixture.Get(reseller, "Database/ImportDatabases"));
-            string step = PostForm(reseller, "Database/ImportDatabaseDetails?Length=8", "OwnerId=3", "CreateForMe=false", "UserName=client");
+            string page = PanelFixture.Get(reseller, "Database/ImportDatabases");
+            Assert.Contains("importdatabases2", page);
+            string token = "__RequestVerificationToken=" + PanelFixture.Token(page);
+            string step = PostForm(reseller, "Database/ImportDatabaseDetails", token, "OwnerId=3", "CreateForMe=false", "UserName=client");
             Assert.Contains("value=\"11|SQL2019|legacy_orders\"", step);
             Assert.Contains("value=\"12|MySQL80|old_forum\"", step);
             Assert.DoesNotContain("carl_shop", step);
-            Assert.StartsWith("Layout.ShowMainStatusMsg(0", PostForm(reseller, "Database/ImportDatabaseDetails?Length=8", "OwnerId=1", "CreateForMe=false"));
+            Assert.StartsWith("Layout.ShowMainStatusMsg(0", PostForm(reseller, "Database/ImportDatabaseDetails", token, "OwnerId=1", "CreateForMe=false"));
 
-            Assert.StartsWith("Layout.ShowMainStatusMsg(1", PostForm(reseller, "Database/ImportDatabaseDetails?Length=8", "OwnerId=3", "Import=True", "DatabaseList=12|MySQL80|old_forum"));
+            // The found databases' form posts its token too; without one nothing is imported.
+            string[] pick = { "OwnerId=3", "Import=True", "DatabaseList=12|MySQL80|old_forum" };
+            Assert.False(reseller.PostAsync("Database/ImportDatabaseDetails", new FormUrlEncodedContent(pick.Select(f => f.Split('=')).ToDictionary(p => p[0], p => p[1]))).Result.IsSuccessStatusCode);
+            Assert.Null(Database("old_forum"));
+            Assert.StartsWith("Layout.ShowMainStatusMsg(1", PostForm(reseller, "Database/ImportDatabaseDetails", "__RequestVerificationToken=" + PanelFixture.Token(step), "OwnerId=3", "Import=True", "DatabaseList=12|MySQL80|old_forum"));
             JToken imported = Database("old_forum");
             Assert.Equal(3, (int)imported["OwnerId"]);
             Assert.Equal("mysql", (string)imported["Provider"]);
-            Assert.DoesNotContain("old_forum", PostForm(reseller, "Database/ImportDatabaseDetails?Length=8", "OwnerId=3"));
+            Assert.DoesNotContain("old_forum", PostForm(reseller, "Database/ImportDatabaseDetails", token, "OwnerId=3"));
         }
     }
 }

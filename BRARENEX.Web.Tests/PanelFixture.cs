@@ -89,6 +89,12 @@ namespace BRARENEX.Web.Tests
             return JToken.Parse(body);
         }
 
+        /// <summary>The anti-forgery token that a form's page holds.</summary>
+        public static string Token(string html)
+        {
+            return System.Text.RegularExpressions.Regex.Match(html, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]*)\"").Groups[1].Value;
+        }
+
         /// <summary>A data file of the running panel's copy, as it stands now.</summary>
         public JToken Data(string file)
         {

@@ -106,7 +106,7 @@ namespace BRARENEX.Web.Controllers
         /// Creates a database on the picked instance for the picked website's owner, or (DatabaseId above 0) sets a stored one's
         /// sizes and custom resource; then grants it to the ticked users of its owner on its instance.
         /// </summary>
-        [HttpPost]
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult SetDatabase(DatabaseModel model)
         {
             bool isNew = model.DatabaseId == 0;
@@ -261,7 +261,7 @@ namespace BRARENEX.Web.Controllers
         /// The import's second step: with the owner only, the databases that the database servers hold and the panel does not
         /// list; posted again (Import) with the ticked ones, records them for that owner.
         /// </summary>
-        [HttpPost, Roles("GLOBAL ADMIN", "RESELLER")]
+        [HttpPost, ValidateAntiForgeryToken, Roles("GLOBAL ADMIN", "RESELLER")]
         public ActionResult ImportDatabaseDetails(int OwnerId = 0, bool Import = false, List<string> DatabaseList = null)
         {
             int owner = OwnerId > 0 ? OwnerId : SessionObjects.ConditionLoginedUserId;

@@ -94,11 +94,10 @@ WriteLiteral("\r\n\r\n");
 
             
             #line 30 "..\..\Database\AddDatabase.cshtml"
- using (Ajax.BeginForm("SetDatabase", "Database", option, new { @class = "form-horizontal", name = "adddatabase", id = "adddatabase" }))
+ using (Ajax.BeginForm("SetDatabase", "Database", null, option, new { @class = "form-horizontal", name = "adddatabase", id = "adddatabase" }))
 {
-    // The return value is discarded rather than written, so this call puts no anti-forgery token
-    // into the form markup.
-    Html.AntiForgeryToken();
+    // The anti-forgery token is written into the form, so it is posted with the fields.
+    Write(Html.AntiForgeryToken());
     // WebsiteName travels as a hidden field only when the dashboard has fixed the website. In that
     // case the visible autocomplete is hidden by the script, yet the name must still be posted.
     if (Model.WebSiteDashBoard && Model.WebsiteId > 0)

@@ -44,7 +44,7 @@ namespace ASP
             // The form posts through Ajax to SetDatabaseUser on the Database controller and
             // replaces content with the response. Its id "adddatabaseuser" is what every selector
             // in the script is scoped to.
-            System.Web.Mvc.Html.MvcForm form = System.Web.Mvc.Ajax.AjaxExtensions.BeginForm((System.Web.Mvc.AjaxHelper)base.Ajax, "SetDatabaseUser", (object)"Database", ajaxOptions, (object)new { @class = "form-horizontal", id = "adddatabaseuser", name = "adddatabaseuser" });
+            System.Web.Mvc.Html.MvcForm form = System.Web.Mvc.Ajax.AjaxExtensions.BeginForm((System.Web.Mvc.AjaxHelper)base.Ajax, "SetDatabaseUser", "Database", null, ajaxOptions, (object)new { @class = "form-horizontal", id = "adddatabaseuser", name = "adddatabaseuser" });
             try
             {
                 Write(System.Web.Mvc.Html.AntiForgeryExtensions.AntiForgeryToken((System.Web.Mvc.HtmlHelper)base.Html));

@@ -84,9 +84,9 @@ WriteLiteral("\r\n<div id=\"importDatabasecontainer\">\r\n");
             
             #line 20 "..\..\Views\Database\ImportDatabases.cshtml"
    
-    using (Ajax.BeginForm("ImportDatabaseDetails", "Database", ajaxOpts, new { @class = "form-horizontal", name = "importdatabases2", id = "importdatabases2" }))
+    using (Ajax.BeginForm("ImportDatabaseDetails", "Database", null, ajaxOpts, new { @class = "form-horizontal", name = "importdatabases2", id = "importdatabases2" }))
     {
-        @Html.AntiForgeryToken();
+        Write(Html.AntiForgeryToken());
         
             
             #line default

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -147,7 +148,14 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("<input  id=\"Offers[2].Name\"", us);
             Assert.Contains("No offers found.", PanelFixture.Get(admin, "Office365Organization/ListOffice365Offers?region=XX"));
 
-            string saved = Save(admin, "Region=GB", "Index=0", "Offers[0].OfferId=6b4a8a27-6d2c-4b4f-8f4a-4d3d0a8c5a11", "Offers[0].Name=Office 365 E1",
+            // The form holds its anti-forgery token; a save without it is refused and stores nothing.
+            string token = "__RequestVerificationToken=" + PanelFixture.Token(us);
+            Assert.NotEqual("__RequestVerificationToken=", token);
+            var forged = admin.PostAsync("Office365Organization/AddUpdateOffers", new FormUrlEncodedContent(new Dictionary<string, string> { { "Region", "GB" }, { "Index", "0" }, { "Offers[0].Name", "Office 365 E1" } })).Result;
+            Assert.False(forged.IsSuccessStatusCode);
+            Assert.DoesNotContain(panel.Data("panel.json")["Office365Offers"], o => (string)o["Region"] == "GB" && (string)o["Name"] == "Office 365 E1");
+
+            string saved = Save(admin, token, "Region=GB", "Index=0", "Offers[0].OfferId=6b4a8a27-6d2c-4b4f-8f4a-4d3d0a8c5a11", "Offers[0].Name=Office 365 E1",
                 "Offers[0].IsExchangeEnabled=true", "Index=1", "Offers[1].OfferId=b2f0a5c4-3e1d-4c9a-9b7e-2f6a1d0e8c22", "Offers[1].IsSharepointEnabled=true");
             Assert.Equal("Layout.ShowMainStatusMsg(1, \"The offers were saved.\"); Layout.CloseModelDialog();", saved);
             var gb = panel.Data("panel.json")["Office365Offers"].Where(o => (string)o["Region"] == "GB").ToList();
@@ -155,7 +163,7 @@ namespace BRARENEX.Web.Tests
             Assert.True((bool)gb[0]["IsExchangeEnabled"]);
             Assert.False((bool)gb[0]["IsSharepointEnabled"]);
 
-            Assert.StartsWith("Layout.ShowMainStatusMsg(0,", Save(admin, "Region=XX", "Index=0", "Offers[0].Name=Office 365 E1"));
+            Assert.StartsWith("Layout.ShowMainStatusMsg(0,", Save(admin, token, "Region=XX", "Index=0", "Offers[0].Name=Office 365 E1"));
             Assert.Equal(HttpStatusCode.Forbidden, panel.SignIn("reseller").GetAsync("Office365Organization/ListOffice365Offers?region=US").Result.StatusCode);
         }
 

@@ -75,7 +75,7 @@ WriteLiteral("\r\n\r\n");
             #line hidden
             
             #line 104 "..\..\Views\Office365Organization\ListOffice365Offers.cshtml"
-Html.AntiForgeryToken();
+Write(Html.AntiForgeryToken());
 
             
             #line default

@@ -28,7 +28,7 @@ namespace BRARENEX.Web.Controllers
         }
 
         /// <summary>The region's saved offers become the ticked ones (their Name is posted), with their services.</summary>
-        [HttpPost]
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult AddUpdateOffers(Office365OffersModel model)
         {
             if (PartnerService.GetOffers(model.Region).Count == 0)

@@ -41,10 +41,10 @@ WriteLiteral("<!-- Table -->\r\n");
     BRARENEX.Web.Common.SessionObjects.RecordsPerPage = 20;
 }
          System.Collections.ArrayList Recs = new System.Collections.ArrayList() { 10, 20, 30, 50, 100 };
-int CurPge = this.Model.Pages.CurPage;
+int CurPge = this.Model.Pages != null ? this.Model.Pages.CurPage : 0;
 int RecsPerPage = BRARENEX.Web.Common.SessionObjects.RecordsPerPage;
 int RecFrom = ((CurPge - 1) * RecsPerPage) + 1;
-int TotalRecs = this.Model.Pages.TotalRecords;
+int TotalRecs = this.Model.Pages != null ? this.Model.Pages.TotalRecords : 0;
 
 dynamic dynamicData = this.ViewBag;
 if (this.Model.Data != null && this.Model.Data.Count != 0)
@@ -112,7 +112,7 @@ WriteLiteral("                                ");
 
             
             #line 36 "..\..\..\Views\Shared\Grid.cshtml"
-                                 Write(TotalRecs <= BRARENEX.Web.Common.SessionObjects.RecordsPerPage ? TotalRecs : BRARENEX.Web.Common.SessionObjects.RecordsPerPage);
+                                 Write(TotalRecs <= CurPge * RecsPerPage ? TotalRecs : CurPge * RecsPerPage);
 
             
             #line default

@@ -383,7 +383,7 @@ WriteLiteralTo(__razor_helper_writer, ">\r\n");
 
             
             #line 80 "..\..\Views\Plan\PlanResources.cshtml"
-                                         var IsDisabled = PlanDetail.PlanId > 0 && PlanDetail.SoldInstances > 0; 
+                                         var IsDisabled = PlanDetail != null && PlanDetail.PlanId > 0 && PlanDetail.SoldInstances > 0; 
             
             #line default
             #line hidden
@@ -603,10 +603,10 @@ WriteLiteralTo(__razor_helper_writer, "\r\n                                     
             #line 136 "..\..\Views\Plan\PlanResources.cshtml"
                                 if (keyResource.ResourceComponents != null && keyResource.ResourceComponents.Any()) {
                                     Dictionary<string, string> newResources = new Dictionary<string, string>();
-                                    if (PlanDetail.ResourceComponents != null) {
+                                    if (PlanDetail != null && PlanDetail.ResourceComponents != null) {
                                         newResources = PlanDetail.ResourceComponents.ToDictionary(ress => ress.ComponentName, ress => ress.Value);
                                     }
-                                    bool isDisabled = PlanDetail.SoldInstances > 0;
+                                    bool isDisabled = PlanDetail != null && PlanDetail.SoldInstances > 0;
                                     
             
             #line default
@@ -681,7 +681,7 @@ WriteLiteralTo(__razor_helper_writer, ">\r\n");
 
                             var keyResource = resource;
                             bool isChecked = false;
-                            if (PlanDetail.Resources != null) {
+                            if (PlanDetail != null && PlanDetail.Resources != null) {
                                 var planresource = PlanDetail.Resources.FirstOrDefault(item => item.DisplayName == keyResource.DisplayName);
                                 if (planresource != null) {
                                     if (planresource.Quantity > 0 || planresource.Quantity == -1)

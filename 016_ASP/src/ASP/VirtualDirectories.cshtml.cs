@@ -1031,7 +1031,7 @@ WriteLiteral(">\r\n            .popover {\r\n                -moz-min-width: 400
 ".popover(\'hide\');\r\n                            Layout.ShowMainStatusMsg(data.Status, data" +
 ".ErrorDescription);\r\n                        }\r\n                    },\r\n                    error: " +
 "function (data) {\r\n                        Layout.Loading(false);\r\n                       " +
-" Layout.ShowMainStatusMsg(data.Status, data.ErrorDescription);\r\n                    },\r\n       " +
+" Layout.ShowMainStatusMsg(0, data.statusText);\r\n                    },\r\n       " +
 "         });\r\n            };\r\n\r\n            function passwordprotected(sender) {\r\n\r\n            " +
 "    var vdName = $(\'.popover-content #vdName \').val();\r\n                var websiteId = $(\'." +
 "popover-content #websiteid \').val();\r\n                var sysUserName = $(\'.popover-content #Pr" +

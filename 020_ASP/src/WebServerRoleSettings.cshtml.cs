@@ -852,7 +852,7 @@ WriteLiteral("                                ");
 
             
             #line 190 "..\..\Views\ServerRoles\WebServerRoleSettings.cshtml"
-Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "web-server", "StatsAdminPassword"), Html.EditorFor(model => model.DeepMetrix.AdminPassword,new { @class="form-control mandatory"}), Html.ValidationMessageFor(model => model.DeepMetrix.AdminPassword), true, "", "", "", ""));
+Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "web-server", "StatsAdminPassword"), Html.EditorFor(model => model.DeepMetrix.AdminPassword,new { htmlAttributes = new { @class="form-control mandatory"} }), Html.ValidationMessageFor(model => model.DeepMetrix.AdminPassword), true, "", "", "", ""));
 
             
             #line default
@@ -863,7 +863,7 @@ WriteLiteral("                                ");
 
             
             #line 191 "..\..\Views\ServerRoles\WebServerRoleSettings.cshtml"
-Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "web-server", "StatsConfirmPassword"), Html.EditorFor(model => model.DeepMetrix.ConfirmAdminPassword,new { @class="form-control mandatory"}), Html.ValidationMessageFor(model => model.DeepMetrix.ConfirmAdminPassword), true, "", "", "", ""));
+Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "web-server", "StatsConfirmPassword"), Html.EditorFor(model => model.DeepMetrix.ConfirmAdminPassword,new { htmlAttributes = new { @class="form-control mandatory"} }), Html.ValidationMessageFor(model => model.DeepMetrix.ConfirmAdminPassword), true, "", "", "", ""));
 
             
             #line default
@@ -937,7 +937,7 @@ WriteLiteral("                                ");
 
             
             #line 203 "..\..\Views\ServerRoles\WebServerRoleSettings.cshtml"
-Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "web-server", "StatsAdminPassword"), Html.EditorFor(model => model.SmarterStats.AdminPassword,new { @class="form-control mandatory"}), Html.ValidationMessageFor(model => model.SmarterStats.AdminPassword), true, "", "", "", ""));
+Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "web-server", "StatsAdminPassword"), Html.EditorFor(model => model.SmarterStats.AdminPassword,new { htmlAttributes = new { @class="form-control mandatory"} }), Html.ValidationMessageFor(model => model.SmarterStats.AdminPassword), true, "", "", "", ""));
 
             
             #line default
@@ -948,7 +948,7 @@ WriteLiteral("                                ");
 
             
             #line 204 "..\..\Views\ServerRoles\WebServerRoleSettings.cshtml"
-Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "web-server", "StatsConfirmPassword"), Html.EditorFor(model => model.SmarterStats.ConfirmAdminPassword,new { @class="form-control mandatory"}), Html.ValidationMessageFor(model => model.SmarterStats.ConfirmAdminPassword), true, "", "", "", ""));
+Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "web-server", "StatsConfirmPassword"), Html.EditorFor(model => model.SmarterStats.ConfirmAdminPassword,new { htmlAttributes = new { @class="form-control mandatory"} }), Html.ValidationMessageFor(model => model.SmarterStats.ConfirmAdminPassword), true, "", "", "", ""));
 
             
             #line default

@@ -151,7 +151,7 @@ WriteLiteral("            ");
 
 Write(SharedHelpers.RenderFormRow(
                @BRARENEX.Web.Common.Localizer.T(Html, "office365-server", "AdministratorPassword"),
-               Html.EditorFor(model => model.CSPUserPassword, new { @class = "buttonStateChanger" }),
+               Html.EditorFor(model => model.CSPUserPassword, new { htmlAttributes = new { @class = "form-control buttonStateChanger" } }),
                Html.ValidationMessageFor(model => model.CSPUserPassword), true, "", "", "", ""));
 
 WriteLiteral("\r\n");

@@ -117,9 +117,9 @@ Html.RenderAction("ListServices", "SystemServices", new { serverIp = "" });
 
 #line default
 #line hidden
-// The grid binding is attached to the outer container, and the reload replaces only the inner
-// SecondaryKeysContainer1, so the binding on the outer element is kept across server changes.
-WriteLiteral("\r\n</div>\r\n\r\n<script>\r\n    Services.BindServicesGrid($(\"#ServicesGridContainer\"));\r\n\r\n    function HandleServerChange(sender) {\r\n\r\n        Layout.Loading(true);\r\n        $(\"#SecondaryKeysContainer1\").load(\"");
+// The grid binding is attached to the outer container, and the reload replaces only its content
+// (ListServices, with its SecondaryKeysContainer1), so the binding is kept across server changes.
+WriteLiteral("\r\n</div>\r\n\r\n<script>\r\n    Services.BindServicesGrid($(\"#ServicesGridContainer\"));\r\n\r\n    function HandleServerChange(sender) {\r\n\r\n        Layout.Loading(true);\r\n        $(\"#ServicesGridContainer\").load(\"");
 
 #line 53 "..\..\Modules\Core\Views\SystemServices\Index.cshtml"
                                       // The picker's value is appended to the query string

@@ -53,8 +53,8 @@
             
             public override void Execute() {
             string _gridName = "Grid";
-// The id SecondaryKeysContainer1 is the target that the server picker on the index page reloads,
-// so renaming it breaks the reload.
+// SecondaryKeysContainer1 wraps the list that the server picker on the index page reloads into
+// the page's ServicesGridContainer.
 WriteLiteral("\r\n<div class=\"\" id=\"SecondaryKeysContainer1\">\r\n\r\n");
 
 WriteLiteral("    ");

@@ -45,9 +45,9 @@ namespace ASP
                 // the record and owner from the client.
                 Write(Html.HiddenFor(m => m.ResellerDnsId));
                 Write(Html.HiddenFor(m => m.OwnerId));
-                // With no saved reseller DNS record (id below 1) the name-server block starts
-                // hidden, whatever IsResellerEnable holds.
-                if (Model.ResellerDnsId < 1)
+                // The name-server block starts hidden while IsResellerEnable is unticked, as the
+                // script below hides it.
+                if (!Model.IsResellerEnable)
                 {
                     toggleNameServer = "hidden='hidden'";
                 }

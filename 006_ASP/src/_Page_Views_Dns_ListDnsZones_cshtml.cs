@@ -78,7 +78,7 @@ namespace ASP
                 },
                 Buttons = new List<ButtonModel>()
                 {
-                    new ButtonModel() { Name = "btnDelDnsZone", DisplayText = Localizer.T(Html, "reseller-dns", "EditDnsZone"), Onclick = "Dns.EditDnsZone(this);" },
+                    new ButtonModel() { Name = "btnEditDnsZone", DisplayText = Localizer.T(Html, "reseller-dns", "EditDnsZone"), Onclick = "Dns.EditDnsZone(this);" },
                     new ButtonModel() { Name = "btnDelDnsZone", DisplayText = Localizer.T(Html, "reseller-dns", "DeleteDnsZone"), Onclick = "Dns.DeleteDnsZone(this);" }
                 },
                 CurSortField = Model.SortBy,

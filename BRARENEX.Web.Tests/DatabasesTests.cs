@@ -26,8 +26,7 @@ namespace BRARENEX.Web.Tests
         /// <summary>Posts a form as the browser does, answering the script reply.</summary>
         private static string PostForm(HttpClient client, string url, params string[] fields)
         {
-            var form = fields.Select(f => f.Split(new[] { '=' }, 2)).Select(p => new KeyValuePair<string, string>(p[0], p[1]));
-            return client.PostAsync(url, new FormUrlEncodedContent(form)).Result.Content.ReadAsStringAsync().Result;
+            return client.PostAsync(url, PanelFixture.Form(fields)).Result.Content.ReadAsStringAsync().Result;
         }
 
         private JToken Database(string name)
@@ -93,7 +92,7 @@ namespace BRARENEX.Web.Tests
             string[] form = { "__RequestVerificationToken=" + token, "DatabaseId=0", "WebsiteId=1", "WebsiteName=carlclient.example", "Provider=mssql", "ServerRoleId=11", "InstanceName=SQL2019",
                 "CResourceId=", "DataFileSize=200", "LogFileSize=", "DatabaseName=carl_added", "DatabaseUserList=carl_app", "WebSiteDashBoard=False" };
             // Without the form's anti-forgery token nothing is created.
-            Assert.False(client.PostAsync("Database/SetDatabase", new FormUrlEncodedContent(form.Skip(1).Select(f => f.Split('=')).ToDictionary(p => p[0], p => p[1]))).Result.IsSuccessStatusCode);
+            Assert.False(client.PostAsync("Database/SetDatabase", PanelFixture.Form(form.Skip(1).ToArray())).Result.IsSuccessStatusCode);
             Assert.Null(Database("carl_added"));
             Assert.StartsWith("Layout.ShowMainStatusMsg(1", PostForm(client, "Database/SetDatabase", form));
             JToken added = Database("carl_added");
@@ -232,7 +231,7 @@ namespace BRARENEX.Web.Tests
 
             // The found databases' form posts its token too; without one nothing is imported.
             string[] pick = { "OwnerId=3", "Import=True", "DatabaseList=12|MySQL80|old_forum" };
-            Assert.False(reseller.PostAsync("Database/ImportDatabaseDetails", new FormUrlEncodedContent(pick.Select(f => f.Split('=')).ToDictionary(p => p[0], p => p[1]))).Result.IsSuccessStatusCode);
+            Assert.False(reseller.PostAsync("Database/ImportDatabaseDetails", PanelFixture.Form(pick)).Result.IsSuccessStatusCode);
             Assert.Null(Database("old_forum"));
             Assert.StartsWith("Layout.ShowMainStatusMsg(1", PostForm(reseller, "Database/ImportDatabaseDetails", "__RequestVerificationToken=" + PanelFixture.Token(step), "OwnerId=3", "Import=True", "DatabaseList=12|MySQL80|old_forum"));
             JToken imported = Database("old_forum");

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -80,9 +79,8 @@ namespace BRARENEX.Web.Tests
         /// <summary>Posts the name servers form with the token of the form as the reseller last opened it; the script answer.</summary>
         private static string SetResellerDns(HttpClient client, params string[] fields)
         {
-            string token = Regex.Match(PanelFixture.Get(client, "Dns/AddResellerDns"), "__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]*)\"").Groups[1].Value;
-            var form = fields.Select(f => f.Split('=')).Select(p => new KeyValuePair<string, string>(p[0], p[1])).Concat(new[] { new KeyValuePair<string, string>("__RequestVerificationToken", token) });
-            return client.PostAsync("Dns/SetResellerDns", new FormUrlEncodedContent(form)).Result.Content.ReadAsStringAsync().Result;
+            string token = PanelFixture.Token(PanelFixture.Get(client, "Dns/AddResellerDns"));
+            return client.PostAsync("Dns/SetResellerDns", PanelFixture.Form(fields.Concat(new[] { "__RequestVerificationToken=" + token }).ToArray())).Result.Content.ReadAsStringAsync().Result;
         }
 
         [Fact]

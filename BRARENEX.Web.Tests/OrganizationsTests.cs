@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -149,9 +148,10 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("No offers found.", PanelFixture.Get(admin, "Office365Organization/ListOffice365Offers?region=XX"));
 
             // The form holds its anti-forgery token; a save without it is refused and stores nothing.
-            string token = "__RequestVerificationToken=" + PanelFixture.Token(us);
-            Assert.NotEqual("__RequestVerificationToken=", token);
-            var forged = admin.PostAsync("Office365Organization/AddUpdateOffers", new FormUrlEncodedContent(new Dictionary<string, string> { { "Region", "GB" }, { "Index", "0" }, { "Offers[0].Name", "Office 365 E1" } })).Result;
+            string token = PanelFixture.Token(us);
+            Assert.NotEmpty(token);
+            token = "__RequestVerificationToken=" + token;
+            var forged = admin.PostAsync("Office365Organization/AddUpdateOffers", PanelFixture.Form("Region=GB", "Index=0", "Offers[0].Name=Office 365 E1")).Result;
             Assert.False(forged.IsSuccessStatusCode);
             Assert.DoesNotContain(panel.Data("panel.json")["Office365Offers"], o => (string)o["Region"] == "GB" && (string)o["Name"] == "Office 365 E1");
 
@@ -169,8 +169,7 @@ namespace BRARENEX.Web.Tests
 
         private static string Save(HttpClient client, params string[] form)
         {
-            var values = form.Select(f => f.Split(new[] { '=' }, 2)).Select(p => new System.Collections.Generic.KeyValuePair<string, string>(p[0], p[1]));
-            return client.PostAsync("Office365Organization/AddUpdateOffers", new FormUrlEncodedContent(values)).Result.Content.ReadAsStringAsync().Result;
+            return client.PostAsync("Office365Organization/AddUpdateOffers", PanelFixture.Form(form)).Result.Content.ReadAsStringAsync().Result;
         }
     }
 }

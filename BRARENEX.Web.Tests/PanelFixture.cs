@@ -82,11 +82,16 @@ namespace BRARENEX.Web.Tests
 
         public static JToken Post(HttpClient client, string url, params string[] form)
         {
-            var values = form.Select(f => f.Split(new[] { '=' }, 2)).Select(p => new System.Collections.Generic.KeyValuePair<string, string>(p[0], p[1]));
-            HttpResponseMessage response = client.PostAsync(url, new FormUrlEncodedContent(values)).Result;
+            HttpResponseMessage response = client.PostAsync(url, Form(form)).Result;
             string body = response.Content.ReadAsStringAsync().Result;
             Assert.True(response.IsSuccessStatusCode, url + " answered " + response.StatusCode + ": " + body);
             return JToken.Parse(body);
+        }
+
+        /// <summary>A form's body from its "name=value" fields, in order (a name may repeat).</summary>
+        public static FormUrlEncodedContent Form(params string[] fields)
+        {
+            return new FormUrlEncodedContent(fields.Select(f => f.Split(new[] { '=' }, 2)).Select(p => new System.Collections.Generic.KeyValuePair<string, string>(p[0], p[1])));
         }
 
         /// <summary>The anti-forgery token that a form's page holds.</summary>

@@ -27,8 +27,7 @@ namespace BRARENEX.Web.Tests
 
         private static string Purchase(HttpClient client, params string[] form)
         {
-            var values = form.Select(f => f.Split('=')).Select(p => new KeyValuePair<string, string>(p[0], p[1]));
-            HttpResponseMessage response = client.PostAsync("PurchasedPlan/PurchasePlan", new FormUrlEncodedContent(values)).Result;
+            HttpResponseMessage response = client.PostAsync("PurchasedPlan/PurchasePlan", PanelFixture.Form(form)).Result;
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             return response.Content.ReadAsStringAsync().Result;
         }

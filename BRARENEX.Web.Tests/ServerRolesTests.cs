@@ -19,8 +19,7 @@ namespace BRARENEX.Web.Tests
         /// <summary>The answer of a role form: the status that its script shows.</summary>
         private static string Answer(System.Net.Http.HttpClient client, string url, params string[] form)
         {
-            var values = form.Select(f => f.Split(new[] { '=' }, 2)).Select(p => new System.Collections.Generic.KeyValuePair<string, string>(p[0], p[1]));
-            var response = client.PostAsync(url, new System.Net.Http.FormUrlEncodedContent(values)).Result;
+            var response = client.PostAsync(url, PanelFixture.Form(form)).Result;
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             Assert.Contains("javascript", response.Content.Headers.ContentType.MediaType);
             return response.Content.ReadAsStringAsync().Result;
